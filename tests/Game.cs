@@ -1,0 +1,46 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+
+// Runs the Player as its own process (a fresh run of the app, with its own data folder) on typed commands.
+static class Game
+{
+	public static string NewDataFolder()
+	{
+		string folder = Path.Combine(Path.GetTempPath(), "lighter-test-" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(folder);
+		return folder;
+	}
+
+	public static string Run(string commands, string scene = "ToolWindow", string data = null, string proxy = null)
+	{
+		ProcessStartInfo start = new ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true, UseShellExecute = false };
+		start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "Player.dll"));
+		start.ArgumentList.Add(scene);
+		start.ArgumentList.Add("--data");
+		start.ArgumentList.Add(data ?? NewDataFolder());
+		foreach (string name in new[] { "http_proxy", "HTTP_PROXY", "all_proxy", "ALL_PROXY" })
+			start.Environment.Remove(name);
+		if (proxy != null)
+			start.Environment["http_proxy"] = proxy;
+		using (Process player = Process.Start(start))
+		{
+			player.StandardInput.Write(commands.Replace("\t", ""));
+			player.StandardInput.Close();
+			string output = player.StandardOutput.ReadToEnd();
+			player.WaitForExit();
+			return output;
+		}
+	}
+
+	// The screen rect a line of "show" or "objects" gives for what it names, as x, y, width, height.
+	public static float[] RectOf(string output, string pattern)
+	{
+		Match m = Regex.Match(output, pattern + @"[^\n]*?\((-?[\d.]+),(-?[\d.]+),([\d.]+),([\d.]+)\)");
+		if (!m.Success)
+			throw new Exception("not found: " + pattern + "\n" + output);
+		return Enumerable.Range(1, 4).Select(i => float.Parse(m.Groups[i].Value, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+	}
+}
