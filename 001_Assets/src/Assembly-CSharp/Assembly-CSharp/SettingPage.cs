@@ -243,6 +243,38 @@ public class SettingPage : MonoBehaviour {
 							buttonsShow=false;
 						}
 					
+					if(GUI.Button(aboutProductRect,string.Empty,ToolSkin.customStyles[31]))
+						{
+							if(soundStatus==1)
+							{
+								audio.PlayOneShot(ResourceManager.s_tap);
+							}
+							if(vibStatus==1)
+							{
+								Handheld.Vibrate();
+							}
+							wait_timer_counter();
+							navigation_Counter();
+							click=2;
+							buttonsShow=false;
+						}
+					
+					if(GUI.Button(feedbackRect,string.Empty,ToolSkin.customStyles[33]))
+						{
+							if(soundStatus==1)
+							{
+								audio.PlayOneShot(ResourceManager.s_tap);
+							}
+							if(vibStatus==1)
+							{
+								Handheld.Vibrate();
+							}
+							wait_timer_counter();
+							navigation_Counter();
+							click=4;
+							buttonsShow=false;
+						}
+					
 					
 				}
 				
@@ -437,6 +469,8 @@ public class SettingPage : MonoBehaviour {
 		post.AddField("desc",FeedbackMsg);
 		post.AddField("cname","India");
 		post.AddField("sub",DropDown_sub);
+		WWW www = new WWW("http://scms1.example/engine/unity_android/Feedback.php", post);
+		StartCoroutine(WaitFor_getResponse(www));
 	}
 	
 	public IEnumerator WaitFor_getResponse(WWW www) {
