@@ -24,7 +24,6 @@ namespace UnityEngine
 				pixels = new Color[w * h];
 			pixels[y * w + x] = color;
 		}
-		public Color GetPixel(int x, int y) { return pixels == null ? new Color(0, 0, 0, 0) : pixels[y * w + x]; }
 		public void Apply() { applied++; }
 	}
 
@@ -113,11 +112,17 @@ namespace UnityEngine
 		}
 		public void ClearParticles() { lives.Clear(); }
 
-		internal override void Tick(float deltaTime)
+		// Ages the particles by deltaTime; those whose life is spent go.
+		internal static void Age(List<float> lives, float deltaTime)
 		{
 			for (int i = 0; i < lives.Count; i++)
 				lives[i] -= deltaTime;
 			lives.RemoveAll(l => l <= 0);
+		}
+
+		internal override void Tick(float deltaTime)
+		{
+			Age(lives, deltaTime);
 			if (emit)
 			{
 				owed += Random.Range(minEmission, maxEmission) * deltaTime;
@@ -151,9 +156,7 @@ namespace UnityEngine
 
 		internal override void Tick(float deltaTime)
 		{
-			for (int i = 0; i < lives.Count; i++)
-				lives[i] -= deltaTime;
-			lives.RemoveAll(l => l <= 0);
+			ParticleEmitter.Age(lives, deltaTime);
 			if (playing)
 			{
 				owed += emissionRate * deltaTime;
@@ -187,9 +190,6 @@ namespace UnityEngine
 	public struct RaycastHit
 	{
 		public Transform transform;
-		public Collider collider;
-		public Vector3 point;
-		public float distance;
 	}
 
 	public static class Physics
@@ -228,7 +228,7 @@ namespace UnityEngine
 				{
 					best = near;
 					found = true;
-					hitInfo = new RaycastHit { transform = go.transform, collider = box, distance = near, point = ray.origin + ray.direction * near };
+					hitInfo = new RaycastHit { transform = go.transform };
 				}
 			}
 			return found;

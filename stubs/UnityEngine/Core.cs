@@ -210,8 +210,6 @@ namespace UnityEngine
 
 		public void Rotate(Vector3 axis, float angle) { eulerAngles = euler + axis * angle; }
 
-		public int childCount { get { return children.Count; } }
-
 		// Finds a child (active or not) by name or by a path of names below this one.
 		public Transform FindChild(string name)
 		{
@@ -224,7 +222,6 @@ namespace UnityEngine
 			}
 			return current;
 		}
-		public Transform Find(string name) { return FindChild(name); }
 	}
 
 	public class Behaviour : Component

@@ -56,14 +56,11 @@ namespace UnityEngine
 	public class GUIContent
 	{
 		public string text;
-		public Texture image;
-		public GUIContent() { text = ""; }
 		public GUIContent(string text) { this.text = text; }
 	}
 
 	public class GUISkin : Object
 	{
-		public Font font;
 		public GUIStyle box = new GUIStyle("box"), button = new GUIStyle("button"), label = new GUIStyle("label"),
 			textField = new GUIStyle("textfield"), textArea = new GUIStyle("textarea"),
 			horizontalSlider = new GUIStyle("horizontalslider"), horizontalSliderThumb = new GUIStyle("horizontalsliderthumb"),

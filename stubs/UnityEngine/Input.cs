@@ -51,7 +51,6 @@ namespace UnityEngine
 		}
 
 		public static bool GetMouseButton(int b) { return b == 0 && button; }
-		public static bool GetMouseButtonDown(int b) { return b == 0 && buttonDown; }
 		public static bool GetMouseButtonUp(int b) { return b == 0 && buttonUp; }
 		public static bool GetKeyDown(KeyCode key) { return keyDown == key; }
 		public static bool GetKeyUp(KeyCode key) { return keyUp == key; }
