@@ -23,7 +23,6 @@ namespace UnityEngine
 	{
 		public const float FrameTime = 1 / 30f;
 		public static int frameCount;
-		public static Action<string> Output = Console.WriteLine;
 		// Builds the objects of a scene; the start program sets it.
 		public static Action<string> SceneBuilder;
 		public static bool quit;
@@ -55,7 +54,7 @@ namespace UnityEngine
 
 		public static IEnumerable<GameObject> Objects { get { return scene.ToArray(); } }
 
-		public static void Log(string line) { Output(line); }
+		public static void Log(string line) { Console.WriteLine(line); }
 
 		internal static MethodInfo Method(Type type, string name)
 		{

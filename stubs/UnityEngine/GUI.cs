@@ -115,7 +115,7 @@ namespace UnityEngine
 		internal static readonly List<string> drawn = new List<string>();
 		public static IList<string> Drawn { get { return drawn; } }
 
-		public static bool enabled = true, changed;
+		public static bool enabled = true;
 		public static Color contentColor = Color.white;
 		public static Matrix4x4 matrix = Matrix4x4.identity;
 		public static GUISkin skin { get { return currentSkin; } set { currentSkin = value ?? defaultSkin; } }
@@ -226,7 +226,6 @@ namespace UnityEngine
 				Vector2 p = e.mousePosition;
 				float t = horizontal ? (p.x - position.x) / position.width : (p.y - position.y) / position.height;
 				value = start + (end - start) * Mathf.Clamp01(t);
-				changed = true;
 				e.Use();
 			}
 			else if (e.type == EventType.MouseUp && GUIUtility.hotControl == id)
