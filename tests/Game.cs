@@ -1,8 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
-using System.Text.RegularExpressions;
 
 // Runs the Player as its own process (a fresh run of the app, with its own data folder) on typed commands.
 static class Game
@@ -27,20 +25,11 @@ static class Game
 			start.Environment["http_proxy"] = proxy;
 		using (Process player = Process.Start(start))
 		{
-			player.StandardInput.Write(commands.Replace("\t", ""));
+			player.StandardInput.Write(commands);
 			player.StandardInput.Close();
 			string output = player.StandardOutput.ReadToEnd();
 			player.WaitForExit();
 			return output;
 		}
-	}
-
-	// The screen rect a line of "show" or "objects" gives for what it names, as x, y, width, height.
-	public static float[] RectOf(string output, string pattern)
-	{
-		Match m = Regex.Match(output, pattern + @"[^\n]*?\((-?[\d.]+),(-?[\d.]+),([\d.]+),([\d.]+)\)");
-		if (!m.Success)
-			throw new Exception("not found: " + pattern + "\n" + output);
-		return Enumerable.Range(1, 4).Select(i => float.Parse(m.Groups[i].Value, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
 	}
 }
