@@ -63,11 +63,6 @@ static class Scenes
 		return go;
 	}
 
-	static void Prefab(string path, GameObject go)
-	{
-		Resources.Register(path, go);
-	}
-
 	static GUISkin Skin(string name, int customStyles)
 	{
 		GUISkin skin = new GUISkin { name = name, customStyles = new GUIStyle[customStyles] };
@@ -91,40 +86,40 @@ static class Scenes
 
 		GameObject cap = Target(Shown(Make("cap_p", Vector3.zero, typeof(MeshRenderer)), "Materials/cap_c"), "cap", new Vector3(4.3f, 2.5f, 0), new Vector3(1.6f, 1.2f, 1));
 		Shown(Child(cap, "cap_c", typeof(MeshRenderer)), "Materials/cap_c");
-		Prefab("cap_p", cap);
+		Resources.Register("cap_p", cap);
 		GameObject cap9 = Target(Make("cap_p9", Vector3.zero), "cap9", new Vector3(-3.9f, 8.5f, 0), new Vector3(1.6f, 1.2f, 1));
 		GameObject cap_c9 = Shown(Child(cap9, "cap_c9", typeof(MeshRenderer)), "Materials/cap_c");
 		Shown(Child(cap_c9, "foot_9", typeof(MeshRenderer)), "Materials/foot");
-		Prefab("cap_p9", cap9);
+		Resources.Register("cap_p9", cap9);
 
-		Prefab("firework/prefabs/firework_prefab", Make("firework_prefab", Vector3.zero, typeof(ParticleSystem)));
-		Prefab("popcorn/popcorn_prefab", Make("popcorn_prefab", Vector3.zero, typeof(ParticleSystem)));
-		Prefab("dynamite/dynamite", Make("dynamite", Vector3.zero, typeof(MeshRenderer)));
+		Resources.Register("firework/prefabs/firework_prefab", Make("firework_prefab", Vector3.zero, typeof(ParticleSystem)));
+		Resources.Register("popcorn/popcorn_prefab", Make("popcorn_prefab", Vector3.zero, typeof(ParticleSystem)));
+		Resources.Register("dynamite/dynamite", Make("dynamite", Vector3.zero, typeof(MeshRenderer)));
 		GameObject fuse = Make("dynamite_string", Vector3.zero, typeof(MeshRenderer));
 		fuse.transform.localScale = new Vector3(-6.08f, 1, 1);
-		Prefab("dynamite/dynamite_string", fuse);
-		Prefab("dynamite/dynamiteSpark_f", Make("dynamiteSpark_f", Vector3.zero, typeof(ParticleEmitter), typeof(ParticleRenderer)));
+		Resources.Register("dynamite/dynamite_string", fuse);
+		Resources.Register("dynamite/dynamiteSpark_f", Make("dynamiteSpark_f", Vector3.zero, typeof(ParticleEmitter), typeof(ParticleRenderer)));
 		GameObject explosion = Make("explosion2_dynamite", Vector3.zero, typeof(ParticleEmitter), typeof(ParticleRenderer));
 		explosion.particleEmitter.emit = false;
-		Prefab("dynamite/explosion2_dynamite", explosion);
-		Prefab("cigarette/cigarette_prefab", Shown(Make("cigarette_prefab", Vector3.zero, typeof(MeshRenderer)), "Materials/cigarette"));
+		Resources.Register("dynamite/explosion2_dynamite", explosion);
+		Resources.Register("cigarette/cigarette_prefab", Shown(Make("cigarette_prefab", Vector3.zero, typeof(MeshRenderer)), "Materials/cigarette"));
 		GameObject smoke = Make("cigarette_smoke", Vector3.zero, typeof(ParticleSystem));
 		smoke.particleSystem.playOnAwake = true;
-		Prefab("cigarette/cigarette_smoke", smoke);
-		Prefab("candle_prefabs/candle_flame", Make("candle_flame", Vector3.zero, typeof(ParticleEmitter), typeof(ParticleRenderer)));
+		Resources.Register("cigarette/cigarette_smoke", smoke);
+		Resources.Register("candle_prefabs/candle_flame", Make("candle_flame", Vector3.zero, typeof(ParticleEmitter), typeof(ParticleRenderer)));
 		GameObject candleSmoke = Make("candle_smoke", Vector3.zero, typeof(ParticleSystem));
 		candleSmoke.particleSystem.playOnAwake = true;
-		Prefab("candle_prefabs/candle_smoke", candleSmoke);
-		Prefab("Tools/fun_finger_prefab", Make("fun_finger_prefab", Vector3.zero, typeof(MeshRenderer)));
-		Prefab("Tools/tutorial_rocket_prefab", Make("tutorial_rocket_prefab", Vector3.zero, typeof(MeshRenderer)));
+		Resources.Register("candle_prefabs/candle_smoke", candleSmoke);
+		Resources.Register("Tools/fun_finger_prefab", Make("fun_finger_prefab", Vector3.zero, typeof(MeshRenderer)));
+		Resources.Register("Tools/tutorial_rocket_prefab", Make("tutorial_rocket_prefab", Vector3.zero, typeof(MeshRenderer)));
 
 		for (int i = 1; i <= 4; i++)
-			Prefab("Engrave/engrave_prefabs/cube" + i + "_prefab", Make("cube" + i + "_prefab", Vector3.zero, typeof(MeshRenderer)));
-		Prefab("Engrave/engrave_prefabs/finger_prefab", Make("finger_prefab", Vector3.zero, typeof(MeshRenderer)));
+			Resources.Register("Engrave/engrave_prefabs/cube" + i + "_prefab", Make("cube" + i + "_prefab", Vector3.zero, typeof(MeshRenderer)));
+		Resources.Register("Engrave/engrave_prefabs/finger_prefab", Make("finger_prefab", Vector3.zero, typeof(MeshRenderer)));
 		GameObject fire = Make("prefab", Vector3.zero, typeof(ParticleSystem), typeof(Engrave_P));
 		fire.tag = "engrave";
 		fire.particleSystem.playOnAwake = true;
-		Prefab("lighterPrefab/prefab", fire);
+		Resources.Register("lighterPrefab/prefab", fire);
 	}
 
 	public static void Build(string scene)
