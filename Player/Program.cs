@@ -66,7 +66,7 @@ static class Program
 				Input.acceleration = new Vector3(n[1], n[2], n[3]);
 				break;
 			case "mic":
-				float level = c[1] == "tone" ? (c.Length > 3 ? n[3] : 1) : n[2];
+				float level = c[1] == "tone" ? (c.Length > 3 ? n[3] : 1) : c[1] == "noise" ? n[2] : 0;
 				if (c[1] == "tone")
 					Microphone.Hears = t => level * (float)Math.Sin(2 * Math.PI * n[2] * t);
 				else if (c[1] == "noise")

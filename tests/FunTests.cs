@@ -76,11 +76,13 @@ public class FunTests
 	[Fact]
 	public void TheCandleFlameFollowsTheFingerStandsOnTheStandThenSmokes()
 	{
-		string output = Game.Run(Ready + "drag 470 740 170 740 10\ndrag 398 757 200 350 10\nwait 0.5\nobjects\nshow\nwait 4\nobjects\nwait 2.5\nobjects\n");
+		string output = Game.Run(Ready + "drag 470 740 170 740 10\ndrag 398 757 200 350 10\nwait 0.5\nobjects\nshow\nwait 4\nobjects\nwait 2.5\nobjects\n"
+			+ "drag 398 757 400 500 10\nwait 0.5\nobjects\n");
 		Assert.Contains("candle_flame(Clone) pos=(6.58, 6.54, 0)", output);
 		Assert.Contains("DrawTexture LighterTextures/fun_effects/fun_icons/candle_stand (380,540,64,64)", output);
 		Assert.Contains("candle_smoke(Clone)", output);
 		Assert.Contains("final_FLAME pos=(0.04, 7.75, 0) emit=on", After(output, "candle_smoke"));
+		Assert.DoesNotContain("candle_flame", output.Substring(output.LastIndexOf("Camera [MainCamera]")));
 	}
 
 	[Fact]

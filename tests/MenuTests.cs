@@ -63,12 +63,12 @@ public class MenuTests
 	public void AGoodFeedbackFormReachesTheServerWhichKeepsIt()
 	{
 		string stored;
-		string output = WithServer(Feedback + "tap 87 327\nwait 0.2\ntap 200 446\nwait 0.2\ntap 94 264\ntype me@mail.com\ntap 94 414\ntype hello there\n"
-			+ "tap 272 642\nwait 0.5\nshow\ntap 250 469\nwait 0.3\n", out stored);
+		string form = "tap 87 327\nwait 0.2\ntap 200 {0}\nwait 0.2\ntap 94 264\ntype me@mail.com\ntap 94 414\ntype hello there\ntap 272 642\nwait 0.5\nshow\ntap 250 469\nwait 0.3\n";
+		string output = WithServer(Feedback + string.Format(form, 530) + "tap 150 542\nwait 0.3\n" + string.Format(form, 446), out stored);
 		Assert.Contains("[http] POST http://scms1.example/engine/unity_android/Feedback.php\n[http] answer \"1\"", output);
 		Assert.Contains("Label Customskin/15 \"Your Feedback has been Received\"", output);
 		Assert.EndsWith("[level] SettingPage\n", output);
-		Assert.Equal("sub=Report a Problem\tcname=India\tdesc=hello there\n", stored);
+		Assert.Equal("sub=Post an Enquiry\tcname=India\tdesc=hello there\nsub=Report a Problem\tcname=India\tdesc=hello there\n", stored);
 	}
 
 	[Fact]

@@ -480,6 +480,7 @@ public class SettingPage : MonoBehaviour {
 			if(www.text=="1"){
 				message="Your Feedback has been Received";
 				listEntrySelected = 0;
+				defaultEntryNumber = 0;
 			}else if(www.text=="0"){
 				message="Please Try After Some Time";
 				}
@@ -597,6 +598,7 @@ public class SettingPage : MonoBehaviour {
 			}
 			Application.LoadLevel("SettingPage");
 			listEntrySelected = 0;
+			defaultEntryNumber = 0;
 			ispassPromp=false;
 		}
 		if(GUI.Button(submitrect,string.Empty,customskin.customStyles[17])){

@@ -2292,13 +2292,6 @@ public class ToolWindow : MonoBehaviour
 	
 	private void Candle_Part()
 	{
-		if(flame.flame_bool && candle_once == 0)
-        {
-            candle_bool = collideCode(candle_secret_rect.x, candle_secret_rect.y, candle_secret_rect.width,
-                                                        candle_secret_rect.height, behind_flame_rect.x, behind_flame_rect.y,
-                                                                    behind_flame_rect.width, behind_flame_rect.height);
-        }
-
         if (Input.GetMouseButton(0))
         {
             candle_secret_rect_X = Input.mousePosition.x + Screen.width * (30) / 480f;
@@ -2307,6 +2300,13 @@ public class ToolWindow : MonoBehaviour
             candle_secret_rect = new Rect(candle_secret_rect_X, candle_secret_rect_Y,
                                                                 Screen.width * 10 / 480f,
                                                                         Screen.height * 50 / 800f);
+        }
+
+		if(flame.flame_bool && candle_once == 0)
+        {
+            candle_bool = collideCode(candle_secret_rect.x, candle_secret_rect.y, candle_secret_rect.width,
+                                                        candle_secret_rect.height, behind_flame_rect.x, behind_flame_rect.y,
+                                                                    behind_flame_rect.width, behind_flame_rect.height);
         }
 
         if (candle_bool && candle_once== 0)
