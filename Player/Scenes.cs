@@ -136,7 +136,7 @@ static class Scenes
 				page.AddComponent<TestingModule>().enabled = false;
 				break;
 			case "FlashLight":
-				Camera(Vector3.zero, 8).AddComponent<Light>().gameObject.AddComponent<FlashLight>().ToolSkin = Skin("ToolSkin", 64);
+				Camera(Vector3.zero, 8).AddComponent<FlashLight>().ToolSkin = Skin("ToolSkin", 64);
 				foreach (string name in new[] { "final_light", "final_light1", "final_light2" })
 					Make(name, Vector3.zero, typeof(Light));
 				Make("Plane", new Vector3(0, 0, 5), typeof(MeshRenderer));

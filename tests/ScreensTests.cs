@@ -10,10 +10,12 @@ public class ScreensTests
 	static int Fires(string objects) { return Regex.Matches(objects, @"prefab\(Clone\) \[engrave\]").Count; }
 
 	[Fact]
-	public void TheTorchButtonTurnsTheTorchOnAndOffAndTheBackKeyReturns()
+	public void TheTorchButtonTurnsTheTorchOnAndOffAndTheBackKeyReleasesTheCameraAndReturns()
 	{
-		string output = Game.Run("wait 1\ntap 424 392\nwait 0.5\nshow\ntap 122 277\nwait 0.5\ntap 122 277\nwait 0.5\ntap 122 277\nwait 0.5\nkey escape\nwait 0.5\n");
+		string torch = "wait 1\ntap 424 392\nwait 0.5\nshow\ntap 122 277\nwait 0.5\n";
+		string output = Game.Run(torch + "tap 122 277\nwait 0.5\nkey escape\nwait 0.5\n" + torch + "key escape\nwait 0.5\n");
 		Assert.Contains("[level] FlashLight\nButton ToolSkin/11 (90,245,64,64)", output);
+		Assert.DoesNotContain("[exception]", output);
 		Assert.Equal(new[] { "on", "off", "on", "off" }, Regex.Matches(output, @"\[torch\] (\w+)").Cast<Match>().Select(m => m.Groups[1].Value));
 		Assert.EndsWith("[level] ToolWindow\n[billing] init: no purchases\n", output);
 	}

@@ -192,10 +192,12 @@ namespace UnityEngine
 	}
 
 	// The device side of the Java bridge: android.hardware.Camera (open, getParameters, setParameters, release)
-	// and its Parameters (setFlashMode, getFlashMode). The flash mode set on the open camera is the torch.
+	// and its Parameters (setFlashMode, getFlashMode). The flash mode set on the open camera is the torch;
+	// the camera stays held until it is released, and cannot be opened again until then.
 	public class AndroidJavaObject
 	{
 		static bool torch;
+		static bool held;
 		readonly string className;
 		readonly Dictionary<string, string> parameters = new Dictionary<string, string>();
 
@@ -225,6 +227,7 @@ namespace UnityEngine
 					Torch(parameters["flash-mode"] == "torch");
 					return default(T);
 				case "android.hardware.Camera.release":
+					held = false;
 					Torch(false);
 					return default(T);
 				case "android.hardware.Camera$Parameters.setFlashMode":
@@ -240,6 +243,9 @@ namespace UnityEngine
 		{
 			if (className == "android.hardware.Camera" && methodName == "open")
 			{
+				if (held)
+					throw new InvalidOperationException("java.lang.RuntimeException: Fail to connect to camera service");
+				held = true;
 				AndroidJavaObject camera = new AndroidJavaObject(className);
 				camera.parameters["flash-mode"] = "off";
 				return (T)(object)camera;

@@ -632,7 +632,7 @@ public class SettingPage : MonoBehaviour {
 		FeedbackMsg=GUI.TextArea(new Rect(Screen.width*62/sw,Screen.height*382/sh,Screen.width*TextBox.width/sw,Screen.height*TextBox.height/sh),FeedbackMsg,300,customskin.customStyles[11]);
 		
 		
-		FeedbackEmail=Regex.Replace(FeedbackEmail,@"[^a-zA-Z0-9 @.]",string.Empty);
+		FeedbackEmail=Regex.Replace(FeedbackEmail,@"[^a-zA-Z0-9 @._+-]",string.Empty);
 		GUI.skin=null;
 		
 		GUI.DrawTexture(new Rect(Screen.width*48/sw,Screen.height*105/sh,Screen.width*GiveyourfeedbackHeader.width/sw,Screen.height*GiveyourfeedbackHeader.height/sh),GiveyourfeedbackHeader);

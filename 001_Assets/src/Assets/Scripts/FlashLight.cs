@@ -209,13 +209,13 @@ public class FlashLight : MonoBehaviour
 				Handheld.Vibrate();
 				}
 				
-				if(!(light.enabled))
+				if(!(light1.light.enabled))
 				{
 					index=14;
 					blackPlane.renderer.enabled=false;
 					whitePlane.renderer.enabled=true;
 				}
-				if((light.enabled))
+				if((light1.light.enabled))
 				{
 					index=11;
 					blackPlane.renderer.enabled=true;
@@ -282,9 +282,9 @@ public class FlashLight : MonoBehaviour
 	void OnDestroy()
     {
         // Release cached AndroidJavaObjects
+		ReleaseAndroidJavaObjects();
 		if(!(flashbool))
 		{
-       	 	ReleaseAndroidJavaObjects();
 			index=11;
 			flashbool=true;
 		}
