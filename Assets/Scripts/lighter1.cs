@@ -66,15 +66,15 @@ public class lighter1 : MonoBehaviour
 	public static GameObject lower_plane_9;
 
 
-	private Vector3 temp, temp2, temp_9;
+	private Vector3 clone_p, mid_p, clone_p9;
 	public static  bool rotate_bool1;
 	private bool trigger_bol;
-	private Vector3 scale;
+	private Vector3 mid_s;
 	public static bool trigger3_bool_l, trigger3_bool_r;
 	private bool f_bool;
 	public static bool trigger4_bool;
 	public static bool rotate_bool2;
-	private Vector3 foot_x, foot_s, clone_s, clone_s9, trigger_p;
+	private Vector3 foot_p, foot_s, clone_s, clone_s9, trigger_p;
 	private Vector3 flame_p, Lfoot_pos, Lfoot_scale;
 	private Vector3 Lfoot_pos_9, Lfoot_scale_9;
 
@@ -166,20 +166,20 @@ public class lighter1 : MonoBehaviour
 		lowPassFilterFactor = accelerometerUpdateInterval / lowPassKernelWidthInSeconds;
 		shakeDetectionThreshold *= shakeDetectionThreshold;
 		lowPassValue = Input.acceleration;
-		temp =clone.transform.position;
-		clone.transform.position = temp;
+		clone_p =clone.transform.position;
+		clone.transform.position = clone_p;
 		clone9.transform.eulerAngles = new Vector3(0 ,0,0);
-		temp2 = mid.transform.position ;
+		mid_p = mid.transform.position ;
 
-		scale = mid.transform.localScale;
+		mid_s = mid.transform.localScale;
 		Lfoot_pos = lower_plane.transform.position;
 		Lfoot_scale = lower_plane.transform.localScale ;
 		clone_s = clone.transform.localScale;
 		
 		trigger_p  = trig4.transform.position;
 		
-		temp_9 =clone9.transform.position;
-		clone9.transform.position = temp_9;
+		clone_p9 =clone9.transform.position;
+		clone9.transform.position = clone_p9;
 		clone_s9 = clone9.transform.localScale;
 
         if (ToolWindow.blow_index == 38)
@@ -249,9 +249,7 @@ public class lighter1 : MonoBehaviour
 			            
 			            if (flame.flame_bool) {            
 			                
-			                Vector3 temp  = trig.transform.position;
-			                temp = new Vector3(3.93f, 6.54f, -3.47f);
-			                trig.transform.position = temp;
+			                trig.transform.position = new Vector3(3.93f, 6.54f, -3.47f);
 
 			                if(ToolWindow.adjustvalue == 9 )
                             {
@@ -260,8 +258,7 @@ public class lighter1 : MonoBehaviour
 			                glowPlaneObject.active = false;
 			            } else {
 			              
-			              Vector3 temp = new Vector3 (3.93f, 7.7f, -3.47f);
-			                trig.transform.position = temp;
+			                trig.transform.position = new Vector3 (3.93f, 7.7f, -3.47f);
 			            }
 			        }
 		   	   }
@@ -332,23 +329,23 @@ public class lighter1 : MonoBehaviour
 				cylinder_trigger_touch.transform.active = false;
 				trig4.transform.active = false;
 
-				temp2 = mid.transform.position;
-				scale = mid.transform.localScale;
-				scale.x = 0.6f;
-				scale.y = 1f;
+				mid_p = mid.transform.position;
+				mid_s = mid.transform.localScale;
+				mid_s.x = 0.6f;
+				mid_s.y = 1f;
 				
-				scale.z = 0.29f;
-				temp2.x = 0.16f;
+				mid_s.z = 0.29f;
+				mid_p.x = 0.16f;
 				
-				temp2.y = 8.24f;
-				temp2.z = 9.4f;
+				mid_p.y = 8.24f;
+				mid_p.z = 9.4f;
 				
-				temp.x = -4.17f;
-				temp.y = 6.5f;
-				temp.z = 0f;
-				foot_x.x = 0.18f;
-				foot_x.y = 3.35f;
-				foot_x.z = 0f;
+				clone_p.x = -4.17f;
+				clone_p.y = 6.5f;
+				clone_p.z = 0f;
+				foot_p.x = 0.18f;
+				foot_p.y = 3.35f;
+				foot_p.z = 0f;
 
 				foot_s.x = 0.91f;
 				foot_s.y = 0.1f;
@@ -365,14 +362,14 @@ public class lighter1 : MonoBehaviour
 				Lfoot_pos = new Vector3(0.25f, 3.11f, -0.1f);
 				Lfoot_scale = new Vector3(0.5f, 0.5f, 0.5f);
 				
-				b_plane.transform.position = foot_x;
+				b_plane.transform.position = foot_p;
 				
 				b_plane.transform.localScale = foot_s;
-				mid.transform.position = temp2;
+				mid.transform.position = mid_p;
 				
-				mid.transform.localScale = scale;
+				mid.transform.localScale = mid_s;
 				
-				clone.transform.position = temp;
+				clone.transform.position = clone_p;
 				
 				trig3.transform.active = false;
 				
@@ -406,22 +403,22 @@ public class lighter1 : MonoBehaviour
 				trig4.transform.active = false;
 				
 				
-				scale.x = 0.57f;
+				mid_s.x = 0.57f;
 				
-				scale.y = 0.1f;
+				mid_s.y = 0.1f;
 				
-				scale.z = 0.26f;
-				temp2.x = 0.29f;
+				mid_s.z = 0.26f;
+				mid_p.x = 0.29f;
 				
-				temp2.y = 8.08f;
-				temp2.z = 9.4f;
+				mid_p.y = 8.08f;
+				mid_p.z = 9.4f;
 				
-				temp.x = -3.34f;
-				temp.y = 6.22f;
-				temp.z = 0f;
-				foot_x.x = 0.33f;
-				foot_x.y = 3.33f;
-				foot_x.z = 0f;
+				clone_p.x = -3.34f;
+				clone_p.y = 6.22f;
+				clone_p.z = 0f;
+				foot_p.x = 0.33f;
+				foot_p.y = 3.33f;
+				foot_p.z = 0f;
 
 				foot_s.x = 0.78f;
 				foot_s.y = 0.1f;
@@ -439,12 +436,12 @@ public class lighter1 : MonoBehaviour
 				lower_plane.transform.position = Lfoot_pos;
 				
 				lower_plane.transform.localScale = Lfoot_scale;
-				mid.transform.position = temp2;
+				mid.transform.position = mid_p;
 				
-				mid.transform.localScale = scale;
-				clone.transform.position = temp;
+				mid.transform.localScale = mid_s;
+				clone.transform.position = clone_p;
 				
-				b_plane.transform.position = foot_x;
+				b_plane.transform.position = foot_p;
 				
 				b_plane.transform.localScale = foot_s;
 
@@ -474,20 +471,20 @@ public class lighter1 : MonoBehaviour
 
 				trig.transform.active = false;
 				
-				scale.x = 0.3f;
+				mid_s.x = 0.3f;
 				
-				scale.y = 1f;
+				mid_s.y = 1f;
 				
-				scale.z = 0.2f;
+				mid_s.z = 0.2f;
 				
-				temp2.x = 0.13f;
+				mid_p.x = 0.13f;
 				
-				temp2.y = 9.76f;
-				temp2.z = 9.4f;
+				mid_p.y = 9.76f;
+				mid_p.z = 9.4f;
 				
-				foot_x.x = 0.25f;
-				foot_x.y = 3.62f;
-				foot_x.z = 10.69f;
+				foot_p.x = 0.25f;
+				foot_p.y = 3.62f;
+				foot_p.z = 10.69f;
 
 				foot_s.x = 0.81f;
 				foot_s.y = 0.1f;
@@ -505,11 +502,11 @@ public class lighter1 : MonoBehaviour
 				lower_plane.transform.position = Lfoot_pos;
 				
 				lower_plane.transform.localScale = Lfoot_scale;
-				mid.transform.position = temp2;
+				mid.transform.position = mid_p;
 				
-				mid.transform.localScale = scale;
+				mid.transform.localScale = mid_s;
 				
-				b_plane.transform.position = foot_x;
+				b_plane.transform.position = foot_p;
 				
 				b_plane.transform.localScale = foot_s;
 
@@ -536,20 +533,20 @@ public class lighter1 : MonoBehaviour
 				trig4.transform.active = true;
 
 				
-				temp2 = mid.transform.position ;
-				scale.x = 0.44f;
+				mid_p = mid.transform.position ;
+				mid_s.x = 0.44f;
 				
-				scale.y = 1f;
+				mid_s.y = 1f;
 				
-				scale.z = 0.376f;
-				temp2.x = 0.01f;
+				mid_s.z = 0.376f;
+				mid_p.x = 0.01f;
 				
-				temp2.y = 9.22f;
-				temp2.z = 9.4f;
+				mid_p.y = 9.22f;
+				mid_p.z = 9.4f;
 				
-				foot_x.x = 0.06f;
-				foot_x.y = 3.7f;
-				foot_x.z = 0f;
+				foot_p.x = 0.06f;
+				foot_p.y = 3.7f;
+				foot_p.z = 0f;
 				
 				foot_s.x = 0.75f;
 				foot_s.y = 0.1f;
@@ -566,12 +563,12 @@ public class lighter1 : MonoBehaviour
 				lower_plane.transform.position = Lfoot_pos;
 				
 				lower_plane.transform.localScale = Lfoot_scale;
-				mid.transform.position = temp2;
+				mid.transform.position = mid_p;
 				
-				mid.transform.localScale = scale;
+				mid.transform.localScale = mid_s;
 				
 				
-				b_plane.transform.position = foot_x;
+				b_plane.transform.position = foot_p;
 				
 				b_plane.transform.localScale = foot_s;
 				
@@ -612,27 +609,27 @@ public class lighter1 : MonoBehaviour
 				trig4.transform.active = false;
 				
 				
-				temp2 = mid.transform.position ;
-				scale = mid.transform.localScale;
-				scale.x = 0.58f;
+				mid_p = mid.transform.position ;
+				mid_s = mid.transform.localScale;
+				mid_s.x = 0.58f;
 				
-				scale.y = 0.4f;
+				mid_s.y = 0.4f;
 				
-				scale.z = 0.28f;
-				temp2.x = 0.19f;
+				mid_s.z = 0.28f;
+				mid_p.x = 0.19f;
 				
-				temp2.y = 8f;
+				mid_p.y = 8f;
 				
 				
-				temp2.z = 9.4f;
+				mid_p.z = 9.4f;
 				
-				temp.x = -3.95f;
-				temp.y = 6.1f;
-				temp.z = 0f;
+				clone_p.x = -3.95f;
+				clone_p.y = 6.1f;
+				clone_p.z = 0f;
 				
-				foot_x.x = -0.1f;
-				foot_x.y = 3.31f;
-				foot_x.z = 0f;
+				foot_p.x = -0.1f;
+				foot_p.y = 3.31f;
+				foot_p.z = 0f;
 
 				foot_s.x = 0.9f;
 				foot_s.y = 0.1f;
@@ -648,14 +645,14 @@ public class lighter1 : MonoBehaviour
 				flame_p.y = 7.53f;
 				flame_p.z = 0f;
 				
-				b_plane.transform.position = foot_x;
+				b_plane.transform.position = foot_p;
 				
 				b_plane.transform.localScale = foot_s;
 				
-				mid.transform.position = temp2;
+				mid.transform.position = mid_p;
 				
-				mid.transform.localScale = scale;
-				clone.transform.position = temp;
+				mid.transform.localScale = mid_s;
+				clone.transform.position = clone_p;
 				
 				trig3.transform.active = false;
 				
@@ -690,14 +687,14 @@ public class lighter1 : MonoBehaviour
 				clone9.transform.FindChild ("cap_c9/foot_9").active = false;
 				
 				 mid.transform.active = false;
-				temp2 = mid.transform.position;
+				mid_p = mid.transform.position;
 				
 				
-				scale = mid.transform.localScale;
+				mid_s = mid.transform.localScale;
 				
-				foot_x.x = 0.18f;
-				foot_x.y = 5.57f;
-				foot_x.z = -0.22f;
+				foot_p.x = 0.18f;
+				foot_p.y = 5.57f;
+				foot_p.z = -0.22f;
 
 				foot_s.x = 0.6f;
 				foot_s.y = 0.1f;
@@ -717,13 +714,13 @@ public class lighter1 : MonoBehaviour
 				
 				trig.transform.eulerAngles = rotationT6;
 				trig.transform.localScale = scales6;
-				b_plane.transform.position = foot_x;
+				b_plane.transform.position = foot_p;
 				
 				b_plane.transform.localScale = foot_s;
-				mid.transform.position = temp2;
+				mid.transform.position = mid_p;
 				
-				mid.transform.localScale = scale;
-				clone.transform.position = temp;
+				mid.transform.localScale = mid_s;
+				clone.transform.position = clone_p;
 				
 				trig3.transform.active = false;
 				
@@ -756,26 +753,26 @@ public class lighter1 : MonoBehaviour
 				trig4.transform.active = false;
 
 				
-				temp2 = mid.transform.position;
+				mid_p = mid.transform.position;
 				
 				
-				scale = mid.transform.localScale;
-				scale.x = 0.7f;
+				mid_s = mid.transform.localScale;
+				mid_s.x = 0.7f;
 				
-				scale.y = 1f;
+				mid_s.y = 1f;
 				
-				scale.z = 0.376f;
-				temp2.x = 0.19f;
+				mid_s.z = 0.376f;
+				mid_p.x = 0.19f;
 				
-				temp2.y = 7.96f;
-				temp2.z = 9.4f;
+				mid_p.y = 7.96f;
+				mid_p.z = 9.4f;
 				
-				temp.x = -4.45f;
-				temp.y = 5.77f;
-				temp.z = 0f;
-				foot_x.x = 0.16f;
-				foot_x.y = 5.08f;
-				foot_x.z = 0f;
+				clone_p.x = -4.45f;
+				clone_p.y = 5.77f;
+				clone_p.z = 0f;
+				foot_p.x = 0.16f;
+				foot_p.y = 5.08f;
+				foot_p.z = 0f;
 
 				foot_s.x = 0.8f;
 				foot_s.y = 0.1f;
@@ -792,13 +789,13 @@ public class lighter1 : MonoBehaviour
 				flame_p.z = 0f;
 				
 				
-				b_plane.transform.position = foot_x;
+				b_plane.transform.position = foot_p;
 				
 				b_plane.transform.localScale = foot_s;
-				mid.transform.position = temp2;
+				mid.transform.position = mid_p;
 
-				mid.transform.localScale = scale;
-				clone.transform.position = temp;
+				mid.transform.localScale = mid_s;
+				clone.transform.position = clone_p;
 
 				lower_plane.transform.position = Lfoot_pos;
 
@@ -839,25 +836,25 @@ public class lighter1 : MonoBehaviour
 				trig4.transform.active = false;
 				
 				
-				temp2 = mid.transform.position ;
-				scale = mid.transform.localScale;
-				scale.x = 0.7f;
+				mid_p = mid.transform.position ;
+				mid_s = mid.transform.localScale;
+				mid_s.x = 0.7f;
 				
-				scale.y = 1f;
+				mid_s.y = 1f;
 				
-				scale.z = 0.376f;
-				temp2.x = 0.19f;
+				mid_s.z = 0.376f;
+				mid_p.x = 0.19f;
 				
-				temp2.y = 7.96f;
-				temp2.z = 9.4f;
+				mid_p.y = 7.96f;
+				mid_p.z = 9.4f;
 				
-				temp.x = -4.45f;
-				temp.y = 5.77f;
-				temp.z = 0f;
+				clone_p.x = -4.45f;
+				clone_p.y = 5.77f;
+				clone_p.z = 0f;
 				
-				foot_x.x = 0.43f;
-				foot_x.y = 5.22f;
-				foot_x.z = 0f;
+				foot_p.x = 0.43f;
+				foot_p.y = 5.22f;
+				foot_p.z = 0f;
 
 				foot_s.x = 0.7f;
 				foot_s.y = 0.1f;
@@ -874,14 +871,14 @@ public class lighter1 : MonoBehaviour
 				flame_p.z = 0f;
 				
 				
-				b_plane.transform.position = foot_x;
+				b_plane.transform.position = foot_p;
 				
 				b_plane.transform.localScale = foot_s;
 				
-				mid.transform.position = temp2;
+				mid.transform.position = mid_p;
 				
-				mid.transform.localScale = scale;
-				clone.transform.position = temp;
+				mid.transform.localScale = mid_s;
+				clone.transform.position = clone_p;
 				
 				lower_plane.transform.position = Lfoot_pos;
 				
@@ -920,25 +917,25 @@ public class lighter1 : MonoBehaviour
 				trig3.transform.active = false;
 				trig4.transform.active = false;
 				
-				temp2 = mid.transform.position ;
-				scale = mid.transform.localScale;
-				scale.x = 0.7f;
+				mid_p = mid.transform.position ;
+				mid_s = mid.transform.localScale;
+				mid_s.x = 0.7f;
 				
-				scale.y = 1f;
+				mid_s.y = 1f;
 				
-				scale.z = 0.376f;
-				temp2.x = 0.19f;
+				mid_s.z = 0.376f;
+				mid_p.x = 0.19f;
 				
-				temp2.y = 7.96f;
-				temp2.z = 9.4f;
+				mid_p.y = 7.96f;
+				mid_p.z = 9.4f;
 				
-				temp_9.x = 3.6f;
-				temp_9.y = 0.24f;
-				temp_9.z = -2f;
+				clone_p9.x = 3.6f;
+				clone_p9.y = 0.24f;
+				clone_p9.z = -2f;
 				
-				foot_x.x = 0.52f;
-				foot_x.y = 5.5f;
-				foot_x.z = 0f;
+				foot_p.x = 0.52f;
+				foot_p.y = 5.5f;
+				foot_p.z = 0f;
 
 				foot_s.x = 0.7f;
 				foot_s.y = 3.02f;
@@ -952,15 +949,15 @@ public class lighter1 : MonoBehaviour
 				flame_p.y = 8.4f;
 				flame_p.z = 0f;
 				
-				b_plane.transform.position = foot_x;
+				b_plane.transform.position = foot_p;
 				
 				b_plane.transform.localScale = foot_s;
 				
-				mid.transform.position = temp2;
+				mid.transform.position = mid_p;
 				
-				mid.transform.localScale = scale;
+				mid.transform.localScale = mid_s;
 
-				clone9.transform.position = temp_9;
+				clone9.transform.position = clone_p9;
 
 				clone9.transform.localScale = clone_s9;
 				
@@ -989,15 +986,15 @@ public class lighter1 : MonoBehaviour
 				mid.transform.active = false;
 				
 				
-				temp2 = mid.transform.position;
+				mid_p = mid.transform.position;
 				
 				
-				scale = mid.transform.localScale;
+				mid_s = mid.transform.localScale;
 				
 				
-				foot_x.x = 0.78f;
-				foot_x.y = 5.44f;
-				foot_x.z = -0.22f;
+				foot_p.x = 0.78f;
+				foot_p.y = 5.44f;
+				foot_p.z = -0.22f;
 
 				foot_s.x = 0.7f;
 				foot_s.y = 0.1f;
@@ -1020,15 +1017,15 @@ public class lighter1 : MonoBehaviour
 					trig.transform.eulerAngles = new Vector3 (270f, 0f, 0f);
 				}
 				
-				b_plane.transform.position = foot_x;
+				b_plane.transform.position = foot_p;
 				
 				b_plane.transform.localScale = foot_s;
 				
-				mid.transform.position = temp2;
+				mid.transform.position = mid_p;
 				
-				mid.transform.localScale = scale;
+				mid.transform.localScale = mid_s;
 				
-				clone.transform.position = temp;
+				clone.transform.position = clone_p;
 				lower_plane.transform.position = Lfoot_pos;
 				
 				lower_plane.transform.localScale = Lfoot_scale;
@@ -1445,10 +1442,7 @@ public class lighter1 : MonoBehaviour
 						}
 						start2Selected = false;	
 						
-						Vector3 temp  = trig.transform.position;
-						
-						temp = new Vector3(3.93f, 6.54f, -3.47f);
-						trig.transform.position = temp;
+						trig.transform.position = new Vector3(3.93f, 6.54f, -3.47f);
 						
 						if(ToolWindow.adjustvalue == 9 ){
 							ToolWindow.lighter10_glow = true;
@@ -1463,9 +1457,7 @@ public class lighter1 : MonoBehaviour
 						this.audio.PlayOneShot(ResourceManager.fouth_lighter_sound);
 					}
 					start2Selected = false;
-					Vector3 temp = trig4.transform.position;
-					temp = new Vector3(3.93f, 7.7f, -3.47f);
-					trig.transform.position = temp;
+					trig.transform.position = new Vector3(3.93f, 7.7f, -3.47f);
 					
 				}
 			}
