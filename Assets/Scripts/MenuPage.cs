@@ -59,7 +59,7 @@ public class MenuPage : MonoBehaviour {
 	Rect gp_like_rect;
 	Rect t_like_rect;
 	
-	float my_gui = 0f;
+	float gui_mouse_y = 0f;
 	int Isfreeappenable = 1;
 	int Isbuyappenable;
 		
@@ -180,7 +180,7 @@ public class MenuPage : MonoBehaviour {
 	
 	void Update () 
 	{	
-		my_gui = Screen.height - Input.mousePosition.y;	
+		gui_mouse_y = Screen.height - Input.mousePosition.y;	
 	
 	}
 	
@@ -327,7 +327,7 @@ public class MenuPage : MonoBehaviour {
 			if (Input.touchCount > 0) {
 				if (Input.GetTouch (0).phase == TouchPhase.Moved) {
 			
-					if (my_gui > Screen.height*0.2f && my_gui < Screen.height*0.9f) {
+					if (gui_mouse_y > Screen.height*0.2f && gui_mouse_y < Screen.height*0.9f) {
 						
 						Vector2 touchDeltaPosition = Input.GetTouch (0).deltaPosition;
 						scrollPosition.y += touchDeltaPosition.y;
@@ -537,7 +537,7 @@ public class MenuPage : MonoBehaviour {
 							}
 	}
 	
-	void MyWindow(int id) 
+	void NoteWindow(int id) 
 	  {
 		GUI.Label(new Rect(Screen.width*14/800f, Screen.height*24/480f, Screen.width*370/800f, Screen.height*80/480f), message);
 		if (GUI.Button(new Rect(Screen.width*150/800f,Screen.height*120/480f, Screen.width*200/800f, Screen.height*38/480f), "OK", buttonStyle))

@@ -48,7 +48,7 @@ public class SettingPage : MonoBehaviour {
 	private static int listEntrySelected = 0;// The index of the selected item
 	private static int defaultEntryNumber = 0;
 	public Texture img;//The texture of optional box
-	private GUIContent[] listColours = new GUIContent[3];
+	private GUIContent[] listSubjects = new GUIContent[3];
 	private GUIContent Feedbackcontent;
 	private string PassText = string.Empty;
 	private static GUIStyle boxStyle;
@@ -91,7 +91,7 @@ public class SettingPage : MonoBehaviour {
 	private float sw = 480;
 	private float sh = 800;
 	
-	float my_gui;
+	float gui_mouse_y;
 	float scroll_area;
 	bool touchCancel = false;
 	Font sound_credit_font;
@@ -179,7 +179,7 @@ public class SettingPage : MonoBehaviour {
 		}
 
 		void Update(){
-			my_gui = Screen.height-Input.mousePosition.y;
+			gui_mouse_y = Screen.height-Input.mousePosition.y;
 				}
 		
 		void OnGUI() {
@@ -191,7 +191,7 @@ public class SettingPage : MonoBehaviour {
 				customskin.customStyles[15].font = myFont1;
 				buttonStyle.font = myFont1;
 				GUI.DrawTexture(new Rect(Screen.width*0/480,Screen.height*0/800,Screen.width*ResourceManager.orange_bg.width/480,Screen.height*ResourceManager.orange_bg.height/800),ResourceManager.orange_bg);
-				GUI.Window(0,new Rect(Screen.width*100/480,Screen.height*300/800,Screen.width*300/480,Screen.height*200/800), MyWindow2 ,"Note",boxStyle);
+				GUI.Window(0,new Rect(Screen.width*100/480,Screen.height*300/800,Screen.width*300/480,Screen.height*200/800), NoteWindow ,"Note",boxStyle);
 				GUI.skin=null;
 			}
 			else
@@ -323,7 +323,7 @@ public class SettingPage : MonoBehaviour {
 			
 					if (Input.touchCount > 0)
 					{
-						if(Input.GetTouch(0).phase ==TouchPhase.Moved && (my_gui)>Screen.height*0.20f && (my_gui)<Screen.height*0.90f)
+						if(Input.GetTouch(0).phase ==TouchPhase.Moved && (gui_mouse_y)>Screen.height*0.20f && (gui_mouse_y)<Screen.height*0.90f)
 						{
 							Vector2 deltaPosition = Input.GetTouch(0).deltaPosition;
 							scrollPosition.y +=  deltaPosition.y;
@@ -552,7 +552,7 @@ public class SettingPage : MonoBehaviour {
 		GUI.FocusControl("MyPassField");
 	}
 	
-	public void MyWindow2 (int id){
+	public void NoteWindow (int id){
 		
 		
 		GUI.Label(new Rect(Screen.width*4/sw,Screen.height*24/sh,Screen.width*280/sw,Screen.height*120/sh),message,customskin.customStyles[15]);
@@ -621,7 +621,7 @@ public class SettingPage : MonoBehaviour {
 		
 		
 		
-		List(suggestrect,showList,listEntry,new GUIContent(listColours[listEntrySelected].text),listColours,"button","box",generalListStyle);
+		List(suggestrect,showList,listEntry,new GUIContent(listSubjects[listEntrySelected].text),listSubjects,"button","box",generalListStyle);
 		
 						GUI.Button(suggestrect,Feedbackcontent,customskin.customStyles[19]);
 		
@@ -713,9 +713,9 @@ public class SettingPage : MonoBehaviour {
 				Email = Resources.Load("Feedback/E-mail")as Texture;
 		GiveyourfeedbackHeader = Resources.Load("Feedback/Give-your-feedback-Header")as Texture;
 		
-				 listColours[0]=new GUIContent("Suggest a Feature ");
-				 listColours[1]=new GUIContent("Report a Problem");
-				 listColours[2]=new GUIContent("Post an Enquiry");
+				 listSubjects[0]=new GUIContent("Suggest a Feature ");
+				 listSubjects[1]=new GUIContent("Report a Problem");
+				 listSubjects[2]=new GUIContent("Post an Enquiry");
 				 generalListStyle.padding = new RectOffset(8,8,8,8);
 				 generalListStyle.normal.textColor = Color.black;
 				 generalListStyle.alignment = TextAnchor.MiddleCenter;
@@ -746,10 +746,10 @@ public class SettingPage : MonoBehaviour {
 		if (expandList)
 		{
 			FeedbackMsg = string.Empty;
-			Rect newPostion = new Rect(position.x,position.y+27,Screen.width*360/sw,Screen.height*250/sh);
-			GUI.DrawTexture(newPostion,img);
+			Rect newPosition = new Rect(position.x,position.y+27,Screen.width*360/sw,Screen.height*250/sh);
+			GUI.DrawTexture(newPosition,img);
 				
-			listEntrySelected = GUI.SelectionGrid(newPostion, listEntrySelected, listToUse, 1, listStyle);
+			listEntrySelected = GUI.SelectionGrid(newPosition, listEntrySelected, listToUse, 1, listStyle);
 				
 		
 			listEntry = listEntrySelected;

@@ -110,12 +110,12 @@ public class TestingModule : MonoBehaviour
 
 		if(message != string.Empty)
 		{
-			GUI.Window(0, new Rect(Screen.width*80/480f, Screen.height*300/800f, Screen.width*300/480f, Screen.height*180/800f), MyWindow2,"Note", boxStyle);
+			GUI.Window(0, new Rect(Screen.width*80/480f, Screen.height*300/800f, Screen.width*300/480f, Screen.height*180/800f), NoteWindow,"Note", boxStyle);
 		}
 
 	}
 
-	public void MyWindow2(int id)
+	public void NoteWindow(int id)
 	{
 		GUI.Label(new Rect(Screen.width*4/480f, Screen.height*14/800f, Screen.width*300/480f, Screen.height*80/800f), "Ads IP:");
 		GUI.Label(new Rect(Screen.width*10/480f, Screen.height*50/800f, Screen.width*300/480f, Screen.height*80/800f), message);

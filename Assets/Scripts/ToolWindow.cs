@@ -44,7 +44,7 @@ public class ToolWindow : MonoBehaviour
 
 	public static float FColorValue = 0;
 	public static float FC_End = 355, FC_Start = 0;
-	private float FBirghtValue = 2, FB_Start = 2, FB_End = 5,
+	private float FBrightValue = 2, FB_Start = 2, FB_End = 5,
 					FHeightValue = -0.93f, FH_Start = -0.93f, FH_End = -0.89f;	
 	public static bool TapButtonShow, for_lighters, blowButton, auto_9_bool, auto_5_bool, auto_3_bool, auto_6_bool;
 	int index;
@@ -53,7 +53,7 @@ public class ToolWindow : MonoBehaviour
 	Vector2 texscrollPos = Vector2.zero;
 	Vector2 skinscrollPos = Vector2.zero;
 
-	float my_gui;
+	float gui_mouse_y;
 	int[] texNoArray;
 	int[] skinNoArray;
 
@@ -109,7 +109,7 @@ public class ToolWindow : MonoBehaviour
     Vector2 currentPosition;
     bool getmousedown;
 	Rect skip_rect;
-    public static bool[] mubool;
+    public static bool[] fun_dragging;
     public static int ix;
     Rect[] funButtonRect;
 	Rect[] funButtonRect_touch;
@@ -173,7 +173,7 @@ public class ToolWindow : MonoBehaviour
 	GameObject cigarette, cig_smoke, cig_shot;
 	Rect cig_secret_rect;
 	bool cig_bool;
-	float[] bellador;
+	float[] cigar_offsets;
 	int count;
 	int anim_glow;
 	int count_glow;
@@ -184,8 +184,8 @@ public class ToolWindow : MonoBehaviour
 
 	public static bool dynamite_bool, dynamite_hide;
 	int dynamite_one;
-	GameObject d_spark, ignter, exlpo1, exlpo2, bomb, sprit_explosion;
-	Vector3 ignter_s, spark_p;
+	GameObject d_spark, igniter, explo1, explo2, bomb, sprit_explosion;
+	Vector3 igniter_s, spark_p;
 	ParticleEmitter large_flame;
 	bool once1;
 	GameObject particles;
@@ -204,7 +204,7 @@ public class ToolWindow : MonoBehaviour
 	
 #endregion
 	
-#region PRIVATE_VALIABLES
+#region PRIVATE_VARIABLES
 		
 		    private float LW_touch, LH_touch;
 	
@@ -409,17 +409,17 @@ public class ToolWindow : MonoBehaviour
 												Screen.width * 35f / 480f,
 													Screen.height * 240f / 800f);
 
-        bellador = new float[10];
-        bellador[0] = 0;
-        bellador[1] = 0.1f;
-        bellador[2] = 0.2f;
-        bellador[3] = 0.3f;
-        bellador[4] = 0.4f;
-        bellador[5] = 0.5f;
-        bellador[6] = 0.6f;
-        bellador[7] = 0.7f;
-        bellador[8] = 0.8f;
-        bellador[9] = 0.9f;
+        cigar_offsets = new float[10];
+        cigar_offsets[0] = 0;
+        cigar_offsets[1] = 0.1f;
+        cigar_offsets[2] = 0.2f;
+        cigar_offsets[3] = 0.3f;
+        cigar_offsets[4] = 0.4f;
+        cigar_offsets[5] = 0.5f;
+        cigar_offsets[6] = 0.6f;
+        cigar_offsets[7] = 0.7f;
+        cigar_offsets[8] = 0.8f;
+        cigar_offsets[9] = 0.9f;
 		
 		orange_bgRect =  new Rect(Screen.width * 0f  / 480f,
 									 Screen.height * 0f  / 800f,
@@ -584,7 +584,7 @@ public class ToolWindow : MonoBehaviour
 		funButtonRect = new Rect[5];
 		funButtonRect_touch = new Rect[5];
 		default_fun_pos = new Rect[5];
-		mubool = new bool[5];
+		fun_dragging = new bool[5];
 		
 		skinNoArray = new int[] { 1, 2, 3, 4, 5, 6, 7, 8, 9 };
 
@@ -1121,13 +1121,13 @@ public class ToolWindow : MonoBehaviour
 	{
 		yield return new WaitForSeconds(0.5f);
 		d_spark.transform.FindChild("dynamiteSpark(good)").active = false;
-		exlpo1.particleEmitter.emit = false;
+		explo1.particleEmitter.emit = false;
 		d_spark.transform.FindChild("dynamite_smoke").active = false;
-		ignter_s.x = -6.98f;
+		igniter_s.x = -6.98f;
 		spark_p.x = 0.57f;
 		once1 = false;
 		d_spark.transform.position = spark_p;
-		ignter.transform.localScale = ignter_s;
+		igniter.transform.localScale = igniter_s;
 		StopCoroutine("false_emmiter");
 	}
 	
@@ -1163,7 +1163,7 @@ public class ToolWindow : MonoBehaviour
         }
 	}
 
-    public void MyWindow3(int id)
+    public void NoteWindow(int id)
     {
         GUI.Label(new Rect(Screen.width * 4f / 480f, Screen.height * 24f / 800f, Screen.width * 280f / 480f, Screen.height * 120f / 800f), message, customskin.customStyles[15]);
         GUI.SetNextControlName("MyPassField");
@@ -1393,7 +1393,7 @@ public class ToolWindow : MonoBehaviour
 			}
 		}
 
-		my_gui = Screen.height - Input.mousePosition.y;
+		gui_mouse_y = Screen.height - Input.mousePosition.y;
 
 		GUI.skin = ToolSkin;
 
@@ -1948,7 +1948,7 @@ public class ToolWindow : MonoBehaviour
 
 	private void drag_FunButtons()
 	{
-		if(mubool[ix])
+		if(fun_dragging[ix])
 		{
 			float mouse_x = Input.mousePosition.x;
 			float mouse_y = Input.mousePosition.y;
@@ -2017,7 +2017,7 @@ public class ToolWindow : MonoBehaviour
 					selection = false;
 					if(candle_once == 0)
 					{
-						mubool[ix] = false;
+						fun_dragging[ix] = false;
 					}
 					collide_value = 0;
 					rocket_bool = false;
@@ -2134,7 +2134,7 @@ public class ToolWindow : MonoBehaviour
 			StopCoroutine("destroy_explosion");
 			collide_dynamite1 = false;
 			is_dynamite = false;
-			ignter_s.x = -6.08f;
+			igniter_s.x = -6.08f;
 			spark_p.x = -0.29f;
 			dynamite_one = 0;
 			dynamite_val = 0;
@@ -2337,7 +2337,7 @@ public class ToolWindow : MonoBehaviour
                 StopCoroutine("candle_false_3");
                 temp_for_candle = 1;
                 
-                mubool[4] = false;
+                fun_dragging[4] = false;
                 candle_flame.transform.position = smoke_p;
                 StartCoroutine("candle_false_7");
             }
@@ -2351,7 +2351,7 @@ public class ToolWindow : MonoBehaviour
             new_cigar_bool = collideCode(funButtonRect_touch[3].x, funButtonRect_touch[3].y, funButtonRect_touch[3].width,
                                                         funButtonRect_touch[3].height, behind_flame_rect.x, behind_flame_rect.y,
                                                                     behind_flame_rect.width, behind_flame_rect.height);
-			mubool[3] = false;
+			fun_dragging[3] = false;
         }
         if (new_cigar_bool && new_cigar_one == 0)
         {
@@ -2361,7 +2361,7 @@ public class ToolWindow : MonoBehaviour
             new_cigar_object = Instantiate(Resources.Load("cigarette/cigarette_prefab"), new Vector3(-4.4f, 13, 0.0f), Quaternion.Euler(-90, 4.7200f, 0)) as GameObject;
             new_smoke_object = Instantiate(Resources.Load("cigarette/cigarette_smoke"), new Vector3(0,13 , 0.0f), Quaternion.Euler(0, 0, 0)) as GameObject;
 
-            mubool[3] = false;
+            fun_dragging[3] = false;
             cigar_anim_bool = true;
             new_cigar_one = 1;
             StartCoroutine("off_flame_dynamite_cigar");
@@ -2391,7 +2391,7 @@ public class ToolWindow : MonoBehaviour
             dynamite_bool = collideCode(funButtonRect_touch[2].x, funButtonRect_touch[2].y, funButtonRect_touch[2].width,
                                                         funButtonRect_touch[2].height, behind_flame_rect.x, behind_flame_rect.y,
                                                                     behind_flame_rect.width, behind_flame_rect.height);
-			mubool[2] = false;
+			fun_dragging[2] = false;
         }
 
         if (dynamite_bool && dynamite_one == 0)
@@ -2408,7 +2408,7 @@ public class ToolWindow : MonoBehaviour
 
             StartCoroutine("off_flame_dynamite_cigar");
 
-            mubool[2] = false;
+            fun_dragging[2] = false;
             collide_dynamite1 = true;
 			dynamite_one= 1;
         }
@@ -2420,12 +2420,12 @@ public class ToolWindow : MonoBehaviour
         {
             if (dynamite_string.transform.localScale.x <= -1.53f)
             {
-                ignter_s = dynamite_string.transform.localScale;
+                igniter_s = dynamite_string.transform.localScale;
                 spark_p = dynamiteSpark_f.transform.position;
-                ignter_s.x = ignter_s.x + 2f * Time.deltaTime;
+                igniter_s.x = igniter_s.x + 2f * Time.deltaTime;
                 spark_p.x = spark_p.x - 1f * Time.deltaTime;
                 dynamiteSpark_f.transform.position = spark_p;
-                dynamite_string.transform.localScale = ignter_s;
+                dynamite_string.transform.localScale = igniter_s;
             }
 
             if (dynamite_string.transform.localScale.x >= -2)
@@ -2463,7 +2463,7 @@ public class ToolWindow : MonoBehaviour
 
 
         Vector2 offset =
-           new Vector2(bellador[anim], 0);
+           new Vector2(cigar_offsets[anim], 0);
 
         new_cigar_object.renderer.material.mainTextureOffset = offset;
         new_cigar_object.renderer.material.mainTextureScale =
@@ -2570,7 +2570,7 @@ public class ToolWindow : MonoBehaviour
                 {
                     if (!check_bool)
                     {
-                        if (my_gui > Screen.height * 0.85f)
+                        if (gui_mouse_y > Screen.height * 0.85f)
                         {
                             Vector2 delta = Input.GetTouch(0).deltaPosition;
                             fun_scrollPosition.x -= delta.x;
@@ -2627,14 +2627,14 @@ public class ToolWindow : MonoBehaviour
 					{
 						if(!dynamite_bool)
 						{
-					  		mubool[ix] = true;
+					  		fun_dragging[ix] = true;
 						}
 					}
 				}
 				
 				if (Input.GetMouseButtonUp(0))
 				{ 
-					mubool[ix] = false;
+					fun_dragging[ix] = false;
 					selection = false;
 				}
 					
@@ -2683,7 +2683,7 @@ public class ToolWindow : MonoBehaviour
 			{
 				if(Input.GetTouch(0).phase == TouchPhase.Moved)
 				{
-					if(my_gui > Screen.height * 0.85f)
+					if(gui_mouse_y > Screen.height * 0.85f)
 					{
 						Vector2 delta = Input.GetTouch(0).deltaPosition;
 						texscrollPos.x -= delta.x;
@@ -2762,7 +2762,7 @@ public class ToolWindow : MonoBehaviour
 			{
 				if(Input.GetTouch(0).phase == TouchPhase.Moved)
 				{
-					if(my_gui > Screen.height * 0.85f)
+					if(gui_mouse_y > Screen.height * 0.85f)
 					{
 						Vector2 delta = Input.GetTouch(0).deltaPosition;
 						skinscrollPos.x -= delta.x;
@@ -2812,7 +2812,7 @@ public class ToolWindow : MonoBehaviour
         }
     }
 	
-    public void MyWindow1(int id)
+    public void ChangeSettingsWindow(int id)
     {
         if (GUI.Button(new Rect(Screen.width * 90 / 480f, Screen.height * 320 / 800f, Screen.width * 155 / 480f, Screen.height * 50 / 800f),
                     "Change Settings", buttonStyle))
@@ -2820,7 +2820,7 @@ public class ToolWindow : MonoBehaviour
         }
     }
 
-    public void MyWindow2(int id)
+    public void ExitWindow(int id)
     {
         if (GUI.Button(new Rect(Screen.width * 30 / 480f,
                                     Screen.height * 150 / 800f,
