@@ -11,8 +11,8 @@ public class FLAMEhANDLER : MonoBehaviour
 	 private float t;
 	 private int count;
 	 public virtual void  Start (){
-		animator = (ParticleAnimator)GetComponent(typeof(ParticleAnimator));
-		emitter = (ParticleEmitter)GetComponent(typeof(ParticleEmitter));
+		animator = GetComponent<ParticleAnimator>();
+		emitter = GetComponent<ParticleEmitter>();
 		
 		sphere = GameObject.CreatePrimitive(PrimitiveType.Sphere);
 		sphere.transform.localScale = new Vector3(0.1f,0.1f,0.1f);

@@ -509,10 +509,8 @@ public class SettingPage : MonoBehaviour {
 		if(www.error==null){
 		if(www.text=="1"){
 				
-			SettingPage resetscript =gameObject.GetComponent("SettingPage") as SettingPage;
-			resetscript.enabled = false;
-				TestingModule script=gameObject.GetComponent("TestingModule") as TestingModule;
-				script.enabled=true;
+			enabled = false;
+				GetComponent<TestingModule>().enabled=true;
 		}else{
 				
 		message="Wrong Password";

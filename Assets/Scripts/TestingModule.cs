@@ -78,11 +78,9 @@ public class TestingModule : MonoBehaviour
 		if (Input.GetKeyDown (KeyCode.Escape)) {
 		
 			print("helo g");
-			SettingPage sp=(SettingPage)GetComponent("SettingPage");
-			sp.enabled=true;
+			GetComponent<SettingPage>().enabled=true;
 			
-			TestingModule tm=(TestingModule)GetComponent("TestingModule");
-			tm.enabled=false;
+			enabled=false;
 		}
 		
 		

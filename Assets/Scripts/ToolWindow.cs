@@ -1042,12 +1042,10 @@ public class ToolWindow : MonoBehaviour
 		
 		if(counter > 30 && IsCounter)
 		{	
-			ToolWindow other = (ToolWindow)GetComponent("ToolWindow");	
-			other.enabled = false;
+			enabled = false;
 			
 			
-			BlankPage other1 = (BlankPage)GetComponent("BlankPage");	
-			other1.enabled = true;
+			GetComponent<BlankPage>().enabled = true;
 			
 		}
     }

@@ -82,7 +82,6 @@ namespace UnityEngine
 
 		public T GetComponent<T>() where T : Component { return (T)GetComponent(typeof(T)); }
 		public Component GetComponent(Type type) { return components.Find(c => type.IsInstanceOfType(c)); }
-		public Component GetComponent(string type) { return components.Find(c => c.GetType().Name == type); }
 		public Component[] GetComponents(Type type) { return components.FindAll(c => type.IsInstanceOfType(c)).ToArray(); }
 
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
@@ -155,8 +154,6 @@ namespace UnityEngine
 		public bool active { get { return gameObject.active; } set { gameObject.active = value; } }
 
 		public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
-		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
-		public Component GetComponent(string type) { return gameObject.GetComponent(type); }
 
 		public Renderer renderer { get { return gameObject.renderer; } }
 		public ParticleEmitter particleEmitter { get { return gameObject.particleEmitter; } }
