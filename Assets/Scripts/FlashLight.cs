@@ -24,11 +24,11 @@ public struct HSBColor
         this.a = 1f;
     }
  
-    public static HSBColor FromColor(Color color,float take)
+    public static HSBColor FromColor(Color color,float hue)
     {
         HSBColor ret = new HSBColor(0f, 0f, 0f, color.a);
  
-        ret.h = take;
+        ret.h = hue;
         ret.h *= 0.0027777778f;
  
         ret.s = 1f;

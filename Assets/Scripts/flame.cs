@@ -13,7 +13,7 @@ public class flame : MonoBehaviour {
 	public Material flame_mat;
 	private Color m_color;
 
-	public static float r_value;
+	public static float hue_value;
 
 	public static ParticleEmitter elipsoid_value;
 	public static ParticleAnimator animator;
@@ -84,17 +84,17 @@ public class flame : MonoBehaviour {
 			m_color = new Color (1, 1, 1, 1);
 
 			if (((ToolWindow.FColorValue <= 210 || ToolWindow.FColorValue > 280))) {
-				r_value = ToolWindow.FColorValue;
+				hue_value = ToolWindow.FColorValue;
 				if (ToolWindow.FColorValue > 4)
-					m_color = Slerp (m_color, r_value);
+					m_color = HueToColor (m_color, hue_value);
 				final_flame.renderer.material.SetColor ("_TintColor", m_color);
 			}
 		}
 	}
 
 
-	//convert the tetrad to color
-	public Color Slerp(Color a, float take){
-		return HSBColor.FromColor (a, take).ToColor ();
+	//convert the hue to color
+	public Color HueToColor(Color a, float hue){
+		return HSBColor.FromColor (a, hue).ToColor ();
 	}
 }
