@@ -117,51 +117,51 @@ public class MenuPage : MonoBehaviour {
 		{
 			Isbuyappenable=PlayerPrefs.GetInt("IsBuyAppEnable");
 		}
-			orange_bgRect = new Rect(Screen.width*0f/480, Screen.height*0f/800, Screen.width*ResourceManager.orange_bg.width/480f,Screen.height*ResourceManager.orange_bg.height/800f);
-		settingsRect = new Rect(Screen.width*118/480f, Screen.height*210/800f, Screen.width*ResourceManager.settingsUN.width/480f,Screen.height*ResourceManager.settingsUN.height/800f);
-		moreAppsRect = new Rect(Screen.width*118/480f, Screen.height*310/800f, Screen.width*ResourceManager.moreAppsUN.width/480f, Screen.height*ResourceManager.moreAppsUN.height/800f);
-		helpRect = new Rect(Screen.width*118/480f, Screen.height*410/800f, Screen.width*ResourceManager.helpUN.width/480f, Screen.height*ResourceManager.helpUN.height/800f);
-		shareRect = new Rect(Screen.width*118/480f,Screen.height*510/800f,Screen.width*ResourceManager.shareUN.width/480f,Screen.height*ResourceManager.shareUN.height/800f);
+			orange_bgRect = new Rect(Screen.width*0f/sw, Screen.height*0f/sh, Screen.width*ResourceManager.orange_bg.width/sw,Screen.height*ResourceManager.orange_bg.height/sh);
+		settingsRect = new Rect(Screen.width*118/sw, Screen.height*210/sh, Screen.width*ResourceManager.settingsUN.width/sw,Screen.height*ResourceManager.settingsUN.height/sh);
+		moreAppsRect = new Rect(Screen.width*118/sw, Screen.height*310/sh, Screen.width*ResourceManager.moreAppsUN.width/sw, Screen.height*ResourceManager.moreAppsUN.height/sh);
+		helpRect = new Rect(Screen.width*118/sw, Screen.height*410/sh, Screen.width*ResourceManager.helpUN.width/sw, Screen.height*ResourceManager.helpUN.height/sh);
+		shareRect = new Rect(Screen.width*118/sw,Screen.height*510/sh,Screen.width*ResourceManager.shareUN.width/sw,Screen.height*ResourceManager.shareUN.height/sh);
 		
-		fb_like_rect = new Rect(Screen.width*140/480f,Screen.height*590/800f,Screen.width*ResourceManager.fb_likeUN.width/480f,Screen.height*ResourceManager.fb_likeUN.height/800f);
-		gp_like_rect= new Rect(Screen.width*210/480f,Screen.height*590/800f, Screen.width*ResourceManager.gp_likeUN.width/480f,Screen.height*ResourceManager.gp_likeUN.height/800f);
-		t_like_rect= new Rect(Screen.width*280/480f,Screen.height*590/800f, Screen.width*ResourceManager.t_likeUN.width/480f,Screen.height*ResourceManager.t_likeUN.height/800f);
+		fb_like_rect = new Rect(Screen.width*140/sw,Screen.height*590/sh,Screen.width*ResourceManager.fb_likeUN.width/sw,Screen.height*ResourceManager.fb_likeUN.height/sh);
+		gp_like_rect= new Rect(Screen.width*210/sw,Screen.height*590/sh, Screen.width*ResourceManager.gp_likeUN.width/sw,Screen.height*ResourceManager.gp_likeUN.height/sh);
+		t_like_rect= new Rect(Screen.width*280/sw,Screen.height*590/sh, Screen.width*ResourceManager.t_likeUN.width/sw,Screen.height*ResourceManager.t_likeUN.height/sh);
 		
-		backRect = new Rect(Screen.width*15/480f, Screen.height*40/800f,Screen.width*ResourceManager.backUN.width/480f, Screen.height*ResourceManager.backUN.width/800f);
-		soundRect = new Rect(Screen.width*118/480f,Screen.height*210/800f,Screen.width*ResourceManager.button.width/480f,Screen.height*ResourceManager.button.height/800f);
-		vibRect = new Rect(Screen.width*118/480f,Screen.height*310/800f,Screen.width*ResourceManager.button.width/480f,Screen.height*ResourceManager.button.height/800f);
-		aboutRect = new Rect(Screen.width*118/480f,Screen.height*410/800f,Screen.width*ResourceManager.aboutUN.width/480f,Screen.height*ResourceManager.aboutUN.height/800f);
-	    remAdsRect = new Rect(Screen.width*118/480f,Screen.height*510/800f,Screen.width*ResourceManager.remAdsUN.width/480f,Screen.height*ResourceManager.remAdsUN.height/800f);
+		backRect = new Rect(Screen.width*15/sw, Screen.height*40/sh,Screen.width*ResourceManager.backUN.width/sw, Screen.height*ResourceManager.backUN.width/sh);
+		soundRect = new Rect(Screen.width*118/sw,Screen.height*210/sh,Screen.width*ResourceManager.button.width/sw,Screen.height*ResourceManager.button.height/sh);
+		vibRect = new Rect(Screen.width*118/sw,Screen.height*310/sh,Screen.width*ResourceManager.button.width/sw,Screen.height*ResourceManager.button.height/sh);
+		aboutRect = new Rect(Screen.width*118/sw,Screen.height*410/sh,Screen.width*ResourceManager.aboutUN.width/sw,Screen.height*ResourceManager.aboutUN.height/sh);
+	    remAdsRect = new Rect(Screen.width*118/sw,Screen.height*510/sh,Screen.width*ResourceManager.remAdsUN.width/sw,Screen.height*ResourceManager.remAdsUN.height/sh);
 
-		helpI_rect = new Rect(Screen.width*185/480f,Screen.height*60/800f,Screen.width*ResourceManager.helpI.width/480f,Screen.height*ResourceManager.helpI.height/800f);
+		helpI_rect = new Rect(Screen.width*185/sw,Screen.height*60/sh,Screen.width*ResourceManager.helpI.width/sw,Screen.height*ResourceManager.helpI.height/sh);
 		
-		black_strip_rect1 = new Rect(Screen.width*15/480f, Screen.height*350/800f,Screen.width*ResourceManager.black_strip.width/480f,Screen.height*ResourceManager.black_strip.height/800f);
-		black_strip_rect2 = new Rect(Screen.width*15/480f, Screen.height*530/800f,Screen.width*ResourceManager.black_strip.width/480f,Screen.height*ResourceManager.black_strip.height/800f);
-		black_strip_rect3 = new Rect(Screen.width*15/480f, Screen.height*710/800f,Screen.width*ResourceManager.black_strip.width/480f,Screen.height*ResourceManager.black_strip.height/800f);
-		black_strip_rect4 = new Rect(Screen.width*15/480f, Screen.height*890/800f,Screen.width*ResourceManager.black_strip.width/480f,Screen.height*ResourceManager.black_strip.height/800f);
-		black_strip_rect5 = new Rect(Screen.width*15/480f, Screen.height*1070/800f,Screen.width*ResourceManager.black_strip.width/480f,Screen.height*ResourceManager.black_strip.height/800f);
-		black_strip_rect6 = new Rect(Screen.width*15/480f, Screen.height*1250/800f,Screen.width*ResourceManager.black_strip.width/480f,Screen.height*ResourceManager.black_strip.height/800f);
+		black_strip_rect1 = new Rect(Screen.width*15/sw, Screen.height*350/sh,Screen.width*ResourceManager.black_strip.width/sw,Screen.height*ResourceManager.black_strip.height/sh);
+		black_strip_rect2 = new Rect(Screen.width*15/sw, Screen.height*530/sh,Screen.width*ResourceManager.black_strip.width/sw,Screen.height*ResourceManager.black_strip.height/sh);
+		black_strip_rect3 = new Rect(Screen.width*15/sw, Screen.height*710/sh,Screen.width*ResourceManager.black_strip.width/sw,Screen.height*ResourceManager.black_strip.height/sh);
+		black_strip_rect4 = new Rect(Screen.width*15/sw, Screen.height*890/sh,Screen.width*ResourceManager.black_strip.width/sw,Screen.height*ResourceManager.black_strip.height/sh);
+		black_strip_rect5 = new Rect(Screen.width*15/sw, Screen.height*1070/sh,Screen.width*ResourceManager.black_strip.width/sw,Screen.height*ResourceManager.black_strip.height/sh);
+		black_strip_rect6 = new Rect(Screen.width*15/sw, Screen.height*1250/sh,Screen.width*ResourceManager.black_strip.width/sw,Screen.height*ResourceManager.black_strip.height/sh);
 		
-		blow_text_rect = new Rect(Screen.width*30/480f, Screen.height*320/800f,Screen.width*ResourceManager.blow_text.width/480f,Screen.height*ResourceManager.blow_text.height/800f);
-		flash_text_rect = new Rect(Screen.width*30/480f, Screen.height*495/800f,Screen.width*ResourceManager.flash_text.width/480f,Screen.height*ResourceManager.flash_text.height/800f);
-		engrave_text_rect = new Rect(Screen.width*30/480f, Screen.height*675/800f,Screen.width*ResourceManager.engrave_text.width/480f,Screen.height*ResourceManager.engrave_text.height/800f);
-		texture_text_rect = new Rect(Screen.width*30/480f, Screen.height*855/800f,Screen.width*ResourceManager.texture_text.width/480f,Screen.height*ResourceManager.texture_text.height/800f);
-		skin_text_rect = new Rect(Screen.width*30/480f, Screen.height*1035/800f,Screen.width*ResourceManager.skin_text.width/480f,Screen.height*ResourceManager.skin_text.height/800f);
-		fun_text_rect = new Rect(Screen.width*30/480f, Screen.height*1215/800f,Screen.width*ResourceManager.fun_text.width/480f,Screen.height*ResourceManager.fun_text.height/800f);
+		blow_text_rect = new Rect(Screen.width*30/sw, Screen.height*320/sh,Screen.width*ResourceManager.blow_text.width/sw,Screen.height*ResourceManager.blow_text.height/sh);
+		flash_text_rect = new Rect(Screen.width*30/sw, Screen.height*495/sh,Screen.width*ResourceManager.flash_text.width/sw,Screen.height*ResourceManager.flash_text.height/sh);
+		engrave_text_rect = new Rect(Screen.width*30/sw, Screen.height*675/sh,Screen.width*ResourceManager.engrave_text.width/sw,Screen.height*ResourceManager.engrave_text.height/sh);
+		texture_text_rect = new Rect(Screen.width*30/sw, Screen.height*855/sh,Screen.width*ResourceManager.texture_text.width/sw,Screen.height*ResourceManager.texture_text.height/sh);
+		skin_text_rect = new Rect(Screen.width*30/sw, Screen.height*1035/sh,Screen.width*ResourceManager.skin_text.width/sw,Screen.height*ResourceManager.skin_text.height/sh);
+		fun_text_rect = new Rect(Screen.width*30/sw, Screen.height*1215/sh,Screen.width*ResourceManager.fun_text.width/sw,Screen.height*ResourceManager.fun_text.height/sh);
 		
-		B_help_text = new Rect(Screen.width*110/480f, Screen.height*384/800f,Screen.width*100/480f,Screen.height*100/800f);
-		F_help_text = new Rect(Screen.width*110/480f, Screen.height*558/800f,Screen.width*100/480f,Screen.height*100/800f);
-		E_help_text = new Rect(Screen.width*110/480f, Screen.height*747.5f/800,Screen.width*100/480f,Screen.height*100/800f);
-		L_type_rect = new Rect(Screen.width*110/480f, Screen.height*925/800f,Screen.width*100/480f,Screen.height*100/800f);
-		S_type_rect = new Rect(Screen.width*110/480f, Screen.height*1108/800f,Screen.width*100/480f,Screen.height*100/800f);
-		Fun_help_text = new Rect(Screen.width*110/480f, Screen.height*1278/800f,Screen.width*100/480f,Screen.height*100/800f);
+		B_help_text = new Rect(Screen.width*110/sw, Screen.height*384/sh,Screen.width*100/sw,Screen.height*100/sh);
+		F_help_text = new Rect(Screen.width*110/sw, Screen.height*558/sh,Screen.width*100/sw,Screen.height*100/sh);
+		E_help_text = new Rect(Screen.width*110/sw, Screen.height*747.5f/sh,Screen.width*100/sw,Screen.height*100/sh);
+		L_type_rect = new Rect(Screen.width*110/sw, Screen.height*925/sh,Screen.width*100/sw,Screen.height*100/sh);
+		S_type_rect = new Rect(Screen.width*110/sw, Screen.height*1108/sh,Screen.width*100/sw,Screen.height*100/sh);
+		Fun_help_text = new Rect(Screen.width*110/sw, Screen.height*1278/sh,Screen.width*100/sw,Screen.height*100/sh);
 		
-		blowIconRect = new Rect(Screen.width*15/480f, Screen.height*350/800f,Screen.width*ResourceManager.help_blowIcon.width/480f,Screen.height*ResourceManager.help_blowIcon.height/800f);
-		flashIconRect = new Rect(Screen.width*15/480f, Screen.height*530/800f,Screen.width*ResourceManager.help_flashIcon.width/480f,Screen.height*ResourceManager.help_flashIcon.height/800f);
-		engraveIconRect = new Rect(Screen.width*10/480f, Screen.height*710/800f,Screen.width*ResourceManager.help_engraveIcon.width/480f,Screen.height*ResourceManager.help_engraveIcon.height/800f);
-		skinIconRect = new Rect(Screen.width*10/480f, Screen.height*1070/800f,Screen.width*ResourceManager.help_skinIcon.width/480f,Screen.height*ResourceManager.help_skinIcon.height/800f);
-		textureIconRect = new Rect(Screen.width*10/480f, Screen.height*890/800f,Screen.width*ResourceManager.help_textureIcon.width/480f,Screen.height*ResourceManager.help_textureIcon.height/800f);
-		funIconRect = new Rect(Screen.width*10/480f, Screen.height*1250/800f,Screen.width*ResourceManager.help_funIcon.width/480f,Screen.height*ResourceManager.help_funIcon.height/800f);
+		blowIconRect = new Rect(Screen.width*15/sw, Screen.height*350/sh,Screen.width*ResourceManager.help_blowIcon.width/sw,Screen.height*ResourceManager.help_blowIcon.height/sh);
+		flashIconRect = new Rect(Screen.width*15/sw, Screen.height*530/sh,Screen.width*ResourceManager.help_flashIcon.width/sw,Screen.height*ResourceManager.help_flashIcon.height/sh);
+		engraveIconRect = new Rect(Screen.width*10/sw, Screen.height*710/sh,Screen.width*ResourceManager.help_engraveIcon.width/sw,Screen.height*ResourceManager.help_engraveIcon.height/sh);
+		skinIconRect = new Rect(Screen.width*10/sw, Screen.height*1070/sh,Screen.width*ResourceManager.help_skinIcon.width/sw,Screen.height*ResourceManager.help_skinIcon.height/sh);
+		textureIconRect = new Rect(Screen.width*10/sw, Screen.height*890/sh,Screen.width*ResourceManager.help_textureIcon.width/sw,Screen.height*ResourceManager.help_textureIcon.height/sh);
+		funIconRect = new Rect(Screen.width*10/sw, Screen.height*1250/sh,Screen.width*ResourceManager.help_funIcon.width/sw,Screen.height*ResourceManager.help_funIcon.height/sh);
 		
 				
 		if (PlayerPrefs.HasKey("Sound"))
@@ -320,8 +320,8 @@ public class MenuPage : MonoBehaviour {
 			GUI.DrawTexture(orange_bgRect, ResourceManager.orange_bg);
 			GUI.DrawTexture(helpI_rect, ResourceManager.helpI);	
 			
-			scrollPosition = GUI.BeginScrollView (new Rect(Screen.width * 5/480f, Screen.height*140/800f, Screen.width * 500/480f, Screen.height * 530/800f), scrollPosition,  
-			                                  	  new Rect(Screen.width * 10/480f, Screen.height*320/800f,  Screen.width * 0f/480f, Screen.height * 1050f/800f));		
+			scrollPosition = GUI.BeginScrollView (new Rect(Screen.width * 5/sw, Screen.height*140/sh, Screen.width * 500/sw, Screen.height * 530/sh), scrollPosition,  
+			                                  	  new Rect(Screen.width * 10/sw, Screen.height*320/sh,  Screen.width * 0f/sw, Screen.height * 1050f/sh));		
 			
 			
 			if (Input.touchCount > 0) {
@@ -482,7 +482,7 @@ public class MenuPage : MonoBehaviour {
 								soundStatus = PlayerPrefs.GetInt("Sound");
 								
 								}
-							GUI.DrawTexture(new Rect(Screen.width*182/480f,Screen.height*231/800f,Screen.width*ResourceManager.soundoff.width/480f,Screen.height*ResourceManager.soundoff.height/800f) ,ResourceManager.soundoff);							
+							GUI.DrawTexture(new Rect(Screen.width*182/sw,Screen.height*231/sh,Screen.width*ResourceManager.soundoff.width/sw,Screen.height*ResourceManager.soundoff.height/sh) ,ResourceManager.soundoff);							
 						}
 						else
 						{
@@ -500,7 +500,7 @@ public class MenuPage : MonoBehaviour {
 								soundStatus = PlayerPrefs.GetInt("Sound");
 								
 							}
-							GUI.DrawTexture(new Rect(Screen.width*182/480f,Screen.height*231/800f,Screen.width*ResourceManager.soundon.width/480f,Screen.height*ResourceManager.soundon.height/800f),ResourceManager.soundon);
+							GUI.DrawTexture(new Rect(Screen.width*182/sw,Screen.height*231/sh,Screen.width*ResourceManager.soundon.width/sw,Screen.height*ResourceManager.soundon.height/sh),ResourceManager.soundon);
 						}
 		
 						if (vibGlobal == 0)
@@ -517,7 +517,7 @@ public class MenuPage : MonoBehaviour {
 								vibStatus = PlayerPrefs.GetInt("Vibration");
 									
 								}
-								GUI.DrawTexture(new Rect(Screen.width*164/480f,Screen.height*332/800f,Screen.width*ResourceManager.viboff.width/480f,Screen.height*ResourceManager.viboff.height/800f),ResourceManager.viboff);
+								GUI.DrawTexture(new Rect(Screen.width*164/sw,Screen.height*332/sh,Screen.width*ResourceManager.viboff.width/sw,Screen.height*ResourceManager.viboff.height/sh),ResourceManager.viboff);
 							}
 								else
 							{
@@ -533,7 +533,7 @@ public class MenuPage : MonoBehaviour {
 								vibStatus = PlayerPrefs.GetInt("Vibration");
 									
 								}
-								GUI.DrawTexture(new Rect(Screen.width*164/480f,Screen.height*332/800f,Screen.width*ResourceManager.vibon.width/480f,Screen.height*ResourceManager.vibon.height/800f),ResourceManager.vibon);
+								GUI.DrawTexture(new Rect(Screen.width*164/sw,Screen.height*332/sh,Screen.width*ResourceManager.vibon.width/sw,Screen.height*ResourceManager.vibon.height/sh),ResourceManager.vibon);
 							}
 	}
 	
