@@ -213,11 +213,9 @@ public class SettingPage : MonoBehaviour {
 							{
 								Handheld.Vibrate();
 							}
-							//SETTING COUNTER REALTED CODE +++++++
 							wait_timer_counter();
 							navigation_Counter();
 							
-							//----- ABOVE IS CODE ++++++
 							click=1;
 							buttonsShow=false;
 						}
@@ -234,11 +232,9 @@ public class SettingPage : MonoBehaviour {
 							}
 							
 							ToolSkin.customStyles[44].font=soundcredit;
-							//SETTING COUNTER REALTED CODE +++++++
 							wait_timer_counter();
 							navigation_Counter();
 							
-							//----- ABOVE IS CODE ++++++
 							click=3;
 							buttonsShow=false;
 						}
@@ -388,9 +384,7 @@ public class SettingPage : MonoBehaviour {
 				Showpassworddialog();
 				}
 				
-				//		SETTING COUNTER BELOW----
 				show_wait_timer_gui();
-				//----- ABOVE IS CODE
 		}
 		}
 		
