@@ -10,7 +10,7 @@ public class BlowTests
 	[Theory]
 	[InlineData("noise 1", true)]
 	[InlineData("tone 1000 0.5", true)]
-	[InlineData("tone 500 0.5", true)]
+	[InlineData("tone 500 0.5", false)]
 	[InlineData("tone 300 0.5", false)]
 	[InlineData("tone 200 0.5", false)]
 	[InlineData("noise 0.2", false)]

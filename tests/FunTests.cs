@@ -85,10 +85,12 @@ public class FunTests
 		Assert.DoesNotContain("candle_flame", output.Substring(output.LastIndexOf("Camera [MainCamera]")));
 	}
 
-	[Fact]
-	public void AnIconDroppedAwayFromTheFlameStartsNothing()
+	[Theory]
+	[InlineData("100 450")]
+	[InlineData("178 200")]
+	public void AnIconDroppedAwayFromTheFlameStartsNothing(string drop)
 	{
-		string output = Game.Run(Ready + "drag 62 757 100 450 10\nwait 2\nobjects\n");
+		string output = Game.Run(Ready + "drag 62 757 " + drop + " 10\nwait 2\nobjects\n");
 		Assert.DoesNotContain("rocket_soundN", output);
 		Assert.Contains("final_FLAME pos=(0.04, 7.75, 0) emit=on", After(output, "[vibrate]\nCamera"));
 	}

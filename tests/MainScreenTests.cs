@@ -42,11 +42,11 @@ public class MainScreenTests
 	}
 
 	[Theory]
-	[InlineData(0, "", "drag 246 247 246 200 3\ndrag 340 260 340 300 5", "drag 246 247 246 200 3")]
-	[InlineData(1, "tap 172 750", "drag 288 261 288 220 3\ndrag 360 280 360 320 5", "drag 288 261 288 220 3")]
+	[InlineData(0, "", "drag 246 247 246 200 3\ndrag 340 260 340 300 5", "drag 246 230 246 277 3")]
+	[InlineData(1, "tap 172 750", "drag 288 261 288 220 3\ndrag 360 280 360 320 5", "drag 288 245 288 290 3")]
 	[InlineData(2, "tap 272 750", "drag 247 297 300 297 5", "drag 247 297 200 297 5")]
 	[InlineData(3, "tap 372 750", "drag 100 252 150 252 5", "drag 122 252 170 252 5")]
-	[InlineData(4, "tap 460 750", "drag 257 267 257 220 3\ndrag 332 270 332 310 5", "drag 257 267 257 220 3")]
+	[InlineData(4, "tap 460 750", "drag 257 267 257 220 3\ndrag 332 270 332 310 5", "drag 257 250 257 295 3")]
 	[InlineData(5, Scrolled + "tap 34 750", "drag 250 321 250 280 5", "drag 250 258 250 300 5")]
 	[InlineData(6, Scrolled + "tap 134 750", "tap 250 331", "tap 250 331")]
 	[InlineData(7, Scrolled + "tap 234 750", "drag 380 350 420 350 5", "drag 380 350 340 350 5")]
@@ -96,6 +96,17 @@ public class MainScreenTests
 		Assert.Contains("rotationAxis=(0, 0, -1.5)", output);
 		Assert.True(float.Parse(forces[0]) * float.Parse(forces[1]) < 0, string.Join(" ", forces));
 		Assert.Equal("0", forces[2]);
+	}
+
+	[Theory]
+	[InlineData("-0.8", 8)]
+	[InlineData("0.8", 8)]
+	[InlineData("0.3", 6)]
+	public void AStrongTiltHoldsTheFlameVelocityAt8AGentleOneLowersItTo6(string tilt, float velocity)
+	{
+		string output = Game.Run("wait 1\ntilt " + tilt + " 0 0\nwait 1\nobjects\n");
+		float y = float.Parse(Regex.Match(output, @"final_FLAME[^\n]*velocity=\(0, ([-\d.]+), 0\)").Groups[1].Value);
+		Assert.InRange(y, velocity - 0.34f, velocity + 0.34f);
 	}
 
 	[Fact]

@@ -63,13 +63,13 @@ public class MenuTests
 	public void AGoodFeedbackFormReachesTheServerWhichKeepsIt()
 	{
 		string stored;
-		string form = "tap 87 327\nwait 0.2\ntap 200 {0}\nwait 0.2\ntap 94 264\ntype {1}\ntap 94 414\ntype hello there\nwait 0.1\nshow\ntap 272 642\nwait 0.5\nshow\ntap 250 469\nwait 0.3\n";
+		string form = "tap 94 414\ntype hello there\ntap 87 327\nwait 0.2\ntap 200 {0}\nwait 0.2\ntap 94 264\ntype {1}\nwait 0.1\nshow\ntap 272 642\nwait 0.5\nshow\ntap 250 469\nwait 0.3\n";
 		string output = WithServer(Feedback + string.Format(form, 530, "me@mail.com") + "tap 150 542\nwait 0.3\n" + string.Format(form, 446, "first_last+lighter@my-mail.com"), out stored);
 		Assert.Contains("[http] POST http://scms1.example/engine/unity_android/Feedback.php\n[http] answer \"1\"", output);
 		Assert.Contains("Label Customskin/15 \"Your Feedback has been Received\"", output);
 		Assert.Contains("TextField \"first_last+lighter@my-mail.com\"", output);
 		Assert.EndsWith("[level] SettingPage\n", output);
-		Assert.Equal("sub=Post an Enquiry\tcname=India\tdesc=hello there\nsub=Report a Problem\tcname=India\tdesc=hello there\n", stored);
+		Assert.Equal("sub=Post an Enquiry\temail=me@mail.com\tcname=India\tdesc=hello there\nsub=Report a Problem\temail=first_last+lighter@my-mail.com\tcname=India\tdesc=hello there\n", stored);
 	}
 
 	[Fact]

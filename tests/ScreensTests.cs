@@ -62,13 +62,16 @@ public class ScreensTests
 		Assert.Matches(@"prefab\(Clone\) \[engrave\][^\n]*startSize=" + size + " ", output);
 	}
 
-	[Fact]
-	public void RedrawReloadsEngraveWithoutTheTutorialAndTheBackKeyReturns()
+	[Theory]
+	[InlineData(Engrave)]
+	[InlineData("wait 1\ntap 50 392\nwait 1\n")]
+	public void RedrawReloadsEngraveWithoutTheTutorialAndTheBackKeyReturns(string engrave)
 	{
-		string output = Game.Run(Engrave + "tap 432 92\nwait 0.3\ntap 342 94\nwait 0.5\nshow\nobjects\nkey escape\nwait 0.3\n");
+		string output = Game.Run(engrave + "tap 432 92\nwait 0.3\ntap 342 94\nwait 0.5\nshow\nobjects\ndrag 100 300 300 500 10\nwait 0.2\nobjects\nkey escape\nwait 0.3\n");
 		string reloaded = output.Substring(output.LastIndexOf("[level] Engrave"));
 		Assert.DoesNotContain("ToolSkin/51", reloaded);
 		Assert.DoesNotContain("finger_prefab", reloaded);
+		Assert.True(Fires(reloaded) > 0);
 		Assert.Contains("[level] ToolWindow", reloaded);
 	}
 }

@@ -128,9 +128,9 @@ public class Engrave1 : MonoBehaviour
         CheckResolution();
 
         sliderRect = new Rect(Screen.width * 425f / 480f, Screen.height * 190f / 800f, Screen.width * ResourceManager.slider_v.width / 480f, Screen.height * ResourceManager.slider_v.height / 800f);
-        editRect = new Rect(Screen.width * 400f / 480f, Screen.height * 60f / 800f, Screen.width * ResourceManager.editUN.width / 480f, Screen.height * ResourceManager.editS.width / 800f);
+        editRect = new Rect(Screen.width * 400f / 480f, Screen.height * 60f / 800f, Screen.width * ResourceManager.editUN.width / 480f, Screen.height * ResourceManager.editS.height / 800f);
 
-        redrawRect = new Rect(Screen.width * 310f / 480f, Screen.height * 62f / 800f, Screen.width * ResourceManager.redrawUN.width / 480f, Screen.height * ResourceManager.redrawUN.width / 800f);
+        redrawRect = new Rect(Screen.width * 310f / 480f, Screen.height * 62f / 800f, Screen.width * ResourceManager.redrawUN.width / 480f, Screen.height * ResourceManager.redrawUN.height / 800f);
         plus_rect = new Rect(Screen.width * 430f / 480f, Screen.height * 151f / 800f, Screen.width * ResourceManager.plus.width / 480f, Screen.height * ResourceManager.plus.height / 800f);
         minus_rect = new Rect(Screen.width * 430f / 480f, Screen.height * 675f / 800f, Screen.width * ResourceManager.minus.width / 480f, Screen.height * ResourceManager.minus.height / 800f);
         finger_rect = new Rect(Screen.width * 90f / 480f, Screen.height * 600f / 800f, Screen.width * ResourceManager.finger.width / 480f, Screen.height * ResourceManager.finger.height / 800f);
@@ -562,6 +562,7 @@ public class Engrave1 : MonoBehaviour
                     navigation_Counter();
                     sliderShow = false;
                     ToolWindow.to_engrave = false;
+                    ToolWindow.to_engrave1 = true;
                     StopCoroutine("EngraveSoundPlay");
                     StopCoroutine("EngraveSoundPlay_t");
                     isTutorial = false;

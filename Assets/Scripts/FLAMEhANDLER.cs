@@ -27,7 +27,7 @@ public class FLAMEhANDLER : MonoBehaviour
 		if(x < -minLimit){
 			
 			animator.localRotationAxis = new Vector3(0,0,-3*x);
-			if(x <= -90.5f){
+			if(x <= -0.5f){
 				if(emitter.localVelocity.y > 8){
 						emitter.localVelocity = emitter.localVelocity - new Vector3(0,10*Time.deltaTime,0);
 					}else if(emitter.localVelocity.y < 8){
@@ -41,7 +41,7 @@ public class FLAMEhANDLER : MonoBehaviour
 		}else if(x > minLimit){
 			
 			animator.localRotationAxis = new Vector3(0,0,-3*x);
-			if(x >= 90.5f){
+			if(x >= 0.5f){
 				if(emitter.localVelocity.y > 8){
 						emitter.localVelocity = emitter.localVelocity - new Vector3(0,10*Time.deltaTime,0);
 					}else if(emitter.localVelocity.y < 8){

@@ -127,7 +127,7 @@ public class MenuPage : MonoBehaviour {
 		gp_like_rect= new Rect(Screen.width*210/sw,Screen.height*590/sh, Screen.width*ResourceManager.gp_likeUN.width/sw,Screen.height*ResourceManager.gp_likeUN.height/sh);
 		t_like_rect= new Rect(Screen.width*280/sw,Screen.height*590/sh, Screen.width*ResourceManager.t_likeUN.width/sw,Screen.height*ResourceManager.t_likeUN.height/sh);
 		
-		backRect = new Rect(Screen.width*15/sw, Screen.height*40/sh,Screen.width*ResourceManager.backUN.width/sw, Screen.height*ResourceManager.backUN.width/sh);
+		backRect = new Rect(Screen.width*15/sw, Screen.height*40/sh,Screen.width*ResourceManager.backUN.width/sw, Screen.height*ResourceManager.backUN.height/sh);
 		soundRect = new Rect(Screen.width*118/sw,Screen.height*210/sh,Screen.width*ResourceManager.button.width/sw,Screen.height*ResourceManager.button.height/sh);
 		vibRect = new Rect(Screen.width*118/sw,Screen.height*310/sh,Screen.width*ResourceManager.button.width/sw,Screen.height*ResourceManager.button.height/sh);
 		aboutRect = new Rect(Screen.width*118/sw,Screen.height*410/sh,Screen.width*ResourceManager.aboutUN.width/sw,Screen.height*ResourceManager.aboutUN.height/sh);

@@ -112,7 +112,7 @@ public class SettingPage : MonoBehaviour {
 				feedbackRect = new Rect(Screen.width*118/sw,Screen.height*510/sh,Screen.width*ResourceManager.feedbackUN.width/sw,Screen.height*ResourceManager.feedbackUN.height/sh);
 				
 				sound_creditI_rect = new Rect(Screen.width*90/sw,Screen.height*60/sh,Screen.width*ResourceManager.sound_creditI.width/sw,Screen.height*ResourceManager.sound_creditI.height/sh);
-				backRect = new Rect(Screen.width*15/sw,Screen.height*40/sh,Screen.width*ResourceManager.backUN.width/sw,Screen.height*ResourceManager.backUN.width/sh);
+				backRect = new Rect(Screen.width*15/sw,Screen.height*40/sh,Screen.width*ResourceManager.backUN.width/sw,Screen.height*ResourceManager.backUN.height/sh);
 				
 				ab_productRect = new Rect(Screen.width*0/sw,Screen.height*0/sh,Screen.width*ResourceManager.ab_product.width/sw,Screen.height*ResourceManager.ab_product.height/sh);
 				ab_companyRect = new Rect(Screen.width*0/sw,Screen.height*0/sh,Screen.width*ResourceManager.ab_company.width/sw,Screen.height*ResourceManager.ab_company.height/sh);
@@ -461,6 +461,7 @@ public class SettingPage : MonoBehaviour {
 	{
 			WWWForm post = new WWWForm();
 		post.AddField("desc",FeedbackMsg);
+		post.AddField("email",FeedbackEmail);
 		post.AddField("cname","India");
 		post.AddField("sub",DropDown_sub);
 		WWW www = new WWW("http://scms1.example/engine/unity_android/Feedback.php", post);
@@ -737,7 +738,6 @@ public class SettingPage : MonoBehaviour {
 		Feedbackcontent = defaultListEntry;
 		if (expandList)
 		{
-			FeedbackMsg = string.Empty;
 			Rect newPosition = new Rect(position.x,position.y+27,Screen.width*360/sw,Screen.height*250/sh);
 			GUI.DrawTexture(newPosition,img);
 				

@@ -1957,8 +1957,8 @@ public class ToolWindow : MonoBehaviour
 
 				if(!collide_result)
 				{
-					funButtonRect_touch[ix].x = touch_x - Screen.width * ResourceManager.FunBigTex[ix].width / 2 / 800f;
-					funButtonRect_touch[ix].y = touch_y - ResourceManager.FunBigTex[ix].height / 2;
+					funButtonRect_touch[ix].x = touch_x - Screen.width * ResourceManager.FunBigTex[ix].width / 2 / 480f;
+					funButtonRect_touch[ix].y = touch_y - Screen.height * ResourceManager.FunBigTex[ix].height / 2 / 800f;
 				}
 
 				Matrix4x4 rotation = GUI.matrix;

@@ -57,7 +57,7 @@ public class blow : MonoBehaviour
 		}
 		if (i != 0)
 		{
-			fundamentalFrequency = i * samplerate / 256;
+			fundamentalFrequency = i * samplerate / 512;
 		}
 
 		return fundamentalFrequency;

@@ -144,7 +144,7 @@ public class lighter1 : MonoBehaviour
 
 		glowPlaneObject = GameObject.Find("GlowPlane");
 		glowPlaneObject_pos = glowPlaneObject.transform.position;
-		glowPlaneObject_rot = glowPlaneObject.transform.position;
+		glowPlaneObject_rot = glowPlaneObject.transform.eulerAngles;
 		glowPlaneObject_scale = glowPlaneObject.transform.localScale;
 
 
@@ -1676,7 +1676,7 @@ public class lighter1 : MonoBehaviour
 						tarRot = 130f;
 						capSelected = false;
 
-				} else if ((touchDeltaPosition.x > 0.1 || touchDeltaPosition.y > 0) && capSelected && tarRot == 130f && !ToolWindow.check_bool) {
+				} else if ((touchDeltaPosition.x > 0.1 || touchDeltaPosition.y < 0) && capSelected && tarRot == 130f && !ToolWindow.check_bool) {
 						if (soundStatus == 1) {
 							this.audio.PlayOneShot(s_openNclose);
 						}

@@ -1,7 +1,7 @@
 // Stand-in for the game's server (scms1.example), reached through http_proxy pointed at it.
 //   dotnet run --project stubs/Server -- PASSWORD [PORT] [FEEDBACK_FILE]
 // GET  /engine/unity_android/TestPwd.php?pwd=P  answers "1" when P is PASSWORD, else "0".
-// POST /engine/unity_android/Feedback.php       (desc, cname, sub) appends the feedback to FEEDBACK_FILE and
+// POST /engine/unity_android/Feedback.php       (desc, email, cname, sub) appends the feedback to FEEDBACK_FILE and
 //                                               answers "1"; "0" when desc is empty.
 using System;
 using System.Collections.Generic;
@@ -65,13 +65,14 @@ static class Program
 			else if (url.AbsolutePath == "/engine/unity_android/Feedback.php" && requestLine[0] == "POST")
 			{
 				Dictionary<string, string> form = Fields(new string(body));
-				string desc, cname, sub;
+				string desc, email, cname, sub;
+				form.TryGetValue("email", out email);
 				form.TryGetValue("cname", out cname);
 				form.TryGetValue("sub", out sub);
 				answer = form.TryGetValue("desc", out desc) && desc != "" ? "1" : "0";
 				if (answer == "1")
 					lock (feedbackFile)
-						File.AppendAllText(feedbackFile, "sub=" + sub + "\tcname=" + cname + "\tdesc=" + desc + "\n");
+						File.AppendAllText(feedbackFile, "sub=" + sub + "\temail=" + email + "\tcname=" + cname + "\tdesc=" + desc + "\n");
 			}
 			else
 			{
